@@ -10,7 +10,7 @@ namespace RM3546Application
         private void ATC_Chart_Init()
         {
             // Measurement Result
-            if(this.EQUIPMENT_MODEL == MODEL.RM3545)
+            if(this.EQUIPMENT_MODEL == MODEL.RM3546)
             {
                 this.ATC_Chart_Measure.Titles[0].Text = Properties.Resources.Text_DGV_Measure;
             }
@@ -100,7 +100,7 @@ namespace RM3546Application
                 }
                 // ATC averaging is filled in only for RM3545. On other models the array keeps its
                 // default of 0 for every channel.
-                if (this.EQUIPMENT_MODEL == MODEL.RM3545)
+                if (this.EQUIPMENT_MODEL == MODEL.RM3546)
                 {
                     if (this.atcResult.flg_atc[index] == true)
                     {
@@ -178,7 +178,7 @@ namespace RM3546Application
                             this.atcResult.delay_time[index] = this.atcResult.delay_time[index] * 2;
                         }
                     }
-                    if (this.EQUIPMENT_MODEL == MODEL.RM3545)
+                    if (this.EQUIPMENT_MODEL == MODEL.RM3546)
                     {
                         if (this.atcResult.flg_atc[index])
                         {
@@ -459,7 +459,7 @@ namespace RM3546Application
 
             // The temperature chart is filled only for RM3545 with ATC on. Otherwise it stays
             // cleared.
-            if (this.EQUIPMENT_MODEL != MODEL.RM3545)
+            if (this.EQUIPMENT_MODEL != MODEL.RM3546)
             {
                 this.Chart_Refreshing_flg = false;
                 return;

@@ -2,9 +2,6 @@ using System.Drawing.Printing;
 using System.Management;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using mpusbapi;
-using RM3545;
-using RM3545.Properties;
 using Microsoft.Win32;
 
 namespace RM3546Application

@@ -447,7 +447,7 @@ namespace RM3546Application
                 case 2:
                     // Mode 2 labels the file by the connected model, so the same tab can produce
                     // either of two mode names.
-                    if (EQUIPMENT_MODEL == MODEL.RM3545ATC)
+                    if (EQUIPMENT_MODEL == MODEL.RM3546)
                         File.AppendAllText(fileName, "Mode" + "," + "A-TC MEASUREMENT", Encoding.Default);
                     else
                         File.AppendAllText(fileName, "Mode" + "," + "RM3545A MEASUREMENT", Encoding.Default);
@@ -483,7 +483,7 @@ namespace RM3546Application
                 MessageBox.Show(new Form { TopMost = true }, Properties.Resources.Msg_Save_Invalid + "\r\n" + Properties.Resources.Msg_Save_Invalid_PNG);
                 return false;
             }
-            Cursor.Current = Cursors.WaitCursor;
+            System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
             try
             {
                 switch (mode)
@@ -522,7 +522,7 @@ namespace RM3546Application
             }
             finally
             {
-                Cursor.Current = Cursors.Default;
+                System.Windows.Forms.Cursor.Current = Cursors.Default;
             }
 
             return true;
@@ -811,7 +811,7 @@ namespace RM3546Application
         /// <param name="channel">CH want to setting</param>
         /// <param name="channel_chg">Want to change CH?</param>
         /// <param name="other_refresh">Other dataGridView refresh?</param>
-        private void Setting_Dgv_Set_Row_Value(int channel, bool channel_chg, bool other_refresh)
+        private void Setting_Dgv_Set_Row_Value(int channel, bool channel_chg, bool other_refresh = false)
         {
             // Switching the instrument to the channel must come first, because every query below
             // reads the settings of the currently selected channel.
@@ -836,7 +836,7 @@ namespace RM3546Application
 
             // Only the A-TC model reports temperature-correction parameters; other models show "-"
             // in columns 3 and 4, which the formatting in Setting_Dgv_Set_Value leaves unchanged.
-            if (EQUIPMENT_MODEL == MODEL.RM3545ATC)
+            if (EQUIPMENT_MODEL == MODEL.RM3546)
             {
                 comm.SendQueryMsg(":ATC:TCOR:PAR?", 3000);
                 // The reply is split on commas and must carry at least two fields, or atc[1]
@@ -882,7 +882,7 @@ namespace RM3546Application
 
             // Other models pass STR_OFF so the A-TC cells are drawn as off; the A-TC model passes
             // an empty string instead.
-            if (EQUIPMENT_MODEL == MODEL.RM3545ATC)
+            if (EQUIPMENT_MODEL == MODEL.RM3546)
             {
                 Setting_Dgv_DrawInfo_ATC(channel, "", other_refresh);
             }

@@ -24,7 +24,7 @@ namespace RM3546Application
             }
 
             // モデルを確認
-            if (EQUIPMENT_MODEL != ModelSelection.RM3546)
+            if (EQUIPMENT_MODEL != MODEL.RM3546)
             {
                 // On any model other than RM3546 the state is forced to "-". That never equals
                 // STR_ON, so every detail column falls through to "-".
@@ -138,7 +138,7 @@ namespace RM3546Application
             Setting_Lab_CH.Refresh();
 
             // 要求 ATC設定辞書：ATCセット
-            if (EQUIPMENT_MODEL == ModelSelection.RM3546) // RM3546の場合
+            if (EQUIPMENT_MODEL == MODEL.RM3546) // RM3546の場合
             {
                 // Only the RM3546 is asked for the ATC state. For other models the combo shows
                 // STR_OFF, which decides the visible group boxes.
@@ -356,8 +356,8 @@ namespace RM3546Application
             double r1 = Double.Parse(delta_temperature_list[0]);
             // The same R1 value is converted twice. The flag set to true gives the unit text, and
             // false gives the number scaled to that unit.
-            string r1_unit = Convert_R1_to_String(r1, division_value_flg: true);
-            double r1_value = Double.Parse(Convert_R1_to_String(r1, division_value_flg: false));
+            string r1_unit = Convert_R1_to_String(r1, outputUnit: true);
+            double r1_value = Double.Parse(Convert_R1_to_String(r1, outputUnit: false));
             // The unit is set before the value, since the value change handler checks the unit.
             Setting_Cbx_DT_R1.Text = r1_unit; // 単位をセット 
             Setting_Num_DT_R1.Value = Convert.ToDecimal(r1_value); // 値をセット。値の変更時に単位もチェックされる。
@@ -565,7 +565,7 @@ namespace RM3546Application
             #region "ATC観連"
             // Every ATC control is loaded only for the RM3546. For other models these controls
             // keep whatever they showed before.
-            if (EQUIPMENT_MODEL == ModelSelection.RM3546)
+            if (EQUIPMENT_MODEL == MODEL.RM3546)
             {
                 // 要求 ATC設定辞書：温度補正パラメータ
                 comm.SendQueryMsg(":ATC:TCOR:PAR?");
@@ -577,11 +577,11 @@ namespace RM3546Application
                 comm.SendQueryMsg(":ATC:TCON:DELT:PAR?");
                 delta_temperature_list = comm.RcvMsg.Split(',');
                 r1 = Double.Parse(delta_temperature_list[0]);
-                r1_unit = Convert_R1_to_String(r1, division_value_flg: true);
+                r1_unit = Convert_R1_to_String(r1, outputUnit: true);
                 Setting_Cbx_ATC_R1.Text = r1_unit; // 単位をセット 
                 // As in the normal block, the unit is set first, and the Maximum follows the unit
                 // afterwards.
-                Setting_Num_ATC_R1.Value = Convert.ToDecimal(Convert_R1_to_String(r1, division_value_flg: false)); // 値をセット。値の変更時に単位もチェックされる。
+                Setting_Num_ATC_R1.Value = Convert.ToDecimal(Convert_R1_to_String(r1, outputUnit: false)); // 値をセット。値の変更時に単位もチェックされる。
                 if (r1_unit == "M ohm")
                 {
                     Setting_Num_ATC_R1.Maximum = 9000;

@@ -350,7 +350,7 @@ namespace RM3546Application
         {
             // Columns 2 to 7 and 9 to 15 get merged headers (start column and span count); in MEAS
             // ONLY mode the thermometer group gets only a dash.
-            if (EQUIPMENT_MODEL == EquipmentModel.Mux2)
+            if (EQUIPMENT_MODEL == MODEL.RM3546)
             {
                 DGV_Column_Header_Merge(Setting_Dgv, e, StringAlignment.Center, Properties.Resources.Text_DGV_Welded, 2, 6); // 溶接
                 DGV_Column_Header_Merge(Setting_Dgv, e, StringAlignment.Center, Properties.Resources.Text_DGV_Temperature, 9, 7); // 温度計

@@ -95,7 +95,7 @@ namespace RM3546Application
                 info += "\r\n-SCAN MODE: ON → OFF";
                 setting_change = true;
             }
-            if (this.EQUIPMENT_MODEL == MODEL.RM3545A_1)
+            if (this.EQUIPMENT_MODEL == MODEL.RM3546)
             {
                 this.comm.SendMsg(":FACT:CMD:EXTEND 1");
             }
@@ -314,9 +314,9 @@ namespace RM3546Application
                                 this.Pure_Resistance_State_Backup[ch - 1] = false;
                             }
                             // The ATC pure-resistance setting is read and changed only on the
-                            // RM3545A_1 model. Its backup array keeps its old contents on other
+                            // RM3546 model. Its backup array keeps its old contents on other
                             // models.
-                            if (this.EQUIPMENT_MODEL == MODEL.RM3545A_1)
+                            if (this.EQUIPMENT_MODEL == MODEL.RM3546)
                             {
                                 this.comm.SendQueryMsg(":ATC:PR:STAT?");
                                 if (this.comm.RcvMsg == STR_ON)
@@ -338,7 +338,7 @@ namespace RM3546Application
                                 this.Delta_T_State_Backup[ch - 1] = false;
                             }
                             this.comm.SendMsg(":RES:PR:STAT " + STR_OFF);
-                            if (this.EQUIPMENT_MODEL == MODEL.RM3545A_1)
+                            if (this.EQUIPMENT_MODEL == MODEL.RM3546)
                             {
                                 this.comm.SendMsg(":ATC:PR:STAT " + STR_OFF);
                             }
@@ -354,7 +354,7 @@ namespace RM3546Application
                     this.Init_ATC();
                     this.ATC_Lab_MeasStatus_MeasNum.Text = "0 / " + this.ATC_Num_MeasNum.Value.ToString();
                     this.Main_Tab.TabPages.Remove(this.Main_Tab_SETTING);
-                    if (this.EQUIPMENT_MODEL == MODEL.RM3545A_1)
+                    if (this.EQUIPMENT_MODEL == MODEL.RM3546)
                     {
                         this.Main_Tab.TabPages.Remove(this.Main_Tab_TCR);
                     }
@@ -458,7 +458,7 @@ namespace RM3546Application
                             {
                                 this.comm.SendMsg(":RES:PR:STAT " + STR_OFF);
                             }
-                            if (this.EQUIPMENT_MODEL == MODEL.RM3545A_1)
+                            if (this.EQUIPMENT_MODEL == MODEL.RM3546)
                             {
                                 if (this.ATC_Pure_Resistance_State_Backup[ch - 1])
                                 {
@@ -510,11 +510,11 @@ namespace RM3546Application
                     this.ATC_Lab_MeasStatus_CurrStatus.Text = RM3546Application.Properties.Resources.Text_Status_Stop;
                     Application.DoEvents();
 
-                    // The TCR tab exists only on the RM3545A_1 model, so it is put back only
+                    // The TCR tab exists only on the RM3546 model, so it is put back only
                     // there, matching its removal in Prepare_Start.
                     this.Main_Tab.TabPages.Insert(0, this.Main_Tab_SETTING);
                     this.DGV_Restore_Style((int)MODE.SETTING);
-                    if (this.EQUIPMENT_MODEL == MODEL.RM3545A_1)
+                    if (this.EQUIPMENT_MODEL == MODEL.RM3546)
                     {
                         this.Main_Tab.TabPages.Insert(1, this.Main_Tab_TCR);
                         this.DGV_Restore_Style((int)MODE.TCR);
