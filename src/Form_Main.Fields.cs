@@ -100,7 +100,7 @@ namespace RM3546Application
         private const string STR_MSG_TIMEOUT = "TIMEOUT";
 
         // Readings the instrument returns for an over-range or an abnormal measurement.
-        private const double VALUE_OVERRANGE = 1E+20;
+        private const double VALUE_OVERRANGE = 9.9999E+20;
         private const double VALUE_ABNORMAL = 1E+21;
         private const int VALUE_MEAS_TIMEOUT = 30000;
 

@@ -1,0 +1,53 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RM3546Application.Tests
+{
+    public class InterfaceTests
+    {
+        [Fact]
+        public void Connection_window_lists_four_speeds_and_keeps_its_settings()
+        {
+            var first = new Form_Interface();
+            var speeds = Ui.Control<ComboBox>(first, "IF_Cbx_RS_Speed");
+            Assert.Equal(new object[] { "9600", "19200", "38400", "57600" }, speeds.Items.Cast<object>());
+            Assert.Equal("Connect", Ui.Control<Button>(first, "IF_Btn_Connect").Text);
+
+            Ui.Control<RadioButton>(first, "IF_Rbtn_RS").Checked = true;
+            speeds.SelectedIndex = 2;
+            Ui.Control<TextBox>(first, "IF_Tbx_Address").Text = "127.0.0.2";
+            first.Show();
+            Ui.Click(first, "IF_Btn_Exit_Click");
+
+            var second = new Form_Interface();
+            Assert.True(Ui.Control<RadioButton>(second, "IF_Rbtn_RS").Checked);
+            Assert.Equal(2, Ui.Control<ComboBox>(second, "IF_Cbx_RS_Speed").SelectedIndex);
+            Assert.Equal("127.0.0.2", Ui.Control<TextBox>(second, "IF_Tbx_Address").Text);
+            second.Dispose();
+        }
+
+        [Fact]
+        public void Port_box_steps_over_80()
+        {
+            var form = new Form_Interface();
+            var port = Ui.Control<NumericUpDown>(form, "IF_Num_Port");
+            port.Value = 79;
+            port.Value = 80;
+            Assert.Equal(81, port.Value);
+            port.Value = 80;
+            Assert.Equal(79, port.Value);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void Version_dialog_opens_from_the_menu()
+        {
+            var form = new Form_Interface();
+            string title = null;
+            Ui.Run(() => Ui.Click(form, "IF_Btn_File_Version_Click"), window: w => { title = w.Text; w.Close(); });
+            Assert.Equal("Version", title);
+            form.Dispose();
+        }
+    }
+}
