@@ -16,15 +16,16 @@ namespace RM3546Application.Tests
 
             Ui.Control<RadioButton>(first, "IF_Rbtn_RS").Checked = true;
             speeds.SelectedIndex = 2;
-            Ui.Control<TextBox>(first, "IF_Tbx_Address").Text = "127.0.0.2";
+            Ui.Control<NumericUpDown>(first, "IF_Num_Port").Value = 5023;
             first.Show();
             Ui.Click(first, "IF_Btn_Exit_Click");
 
             var second = new Form_Interface();
             Assert.True(Ui.Control<RadioButton>(second, "IF_Rbtn_RS").Checked);
             Assert.Equal(2, Ui.Control<ComboBox>(second, "IF_Cbx_RS_Speed").SelectedIndex);
-            Assert.Equal("127.0.0.2", Ui.Control<TextBox>(second, "IF_Tbx_Address").Text);
+            Assert.Equal(5023, Ui.Control<NumericUpDown>(second, "IF_Num_Port").Value);
             second.Dispose();
+            Properties.Settings.Default.Reset();
         }
 
         [Fact]
