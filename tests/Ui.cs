@@ -11,11 +11,11 @@ namespace RM3546Application.Tests
 {
     /// <summary>
     /// Drives the program's modal windows from a WinForms timer on the test's own thread: each
-    /// message box is recorded and answered, each file dialog gets the given path.
+    /// message box is recorded and answered, each other new window is handed to a callback.
     /// </summary>
     internal static class Ui
     {
-        public static List<string> Run(Action action, Func<string, DialogResult> answer = null, string path = null, Action<Form> window = null)
+        public static List<string> Run(Action action, Func<string, DialogResult> answer = null, Action<Form> window = null)
         {
             var messages = new List<string>();
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
@@ -30,12 +30,6 @@ namespace RM3546Application.Tests
                         string text = (string)Field(form, "msgbox_text");
                         messages.Add(text);
                         form.DialogResult = answer == null ? DialogResult.Yes : answer(text);
-                    }
-                    else if (type == "DialogForm" && form.Visible)
-                    {
-                        var controls = All(form).ToList();
-                        controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
-                        controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
                     }
                     else if (window != null && form.Visible && seen.Add(form))
                     {
@@ -99,18 +93,6 @@ namespace RM3546Application.Tests
                 }
             }
             throw new MissingMemberException();
-        }
-
-        private static IEnumerable<Control> All(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control grandchild in All(child))
-                {
-                    yield return grandchild;
-                }
-            }
         }
     }
 }
