@@ -1,7 +1,7 @@
 #!/bin/bash
 # Builds the program and the stand-ins, starts the meter stand-in (127.0.0.1, port 23) and the
 # serial line (/dev/ttyUSB9 -> the meter), then the program under Mono. Without a DISPLAY it runs
-# on a virtual screen :99 (screenshot: DISPLAY=:99 import -window root shot.png).
+# on a virtual screen :99 with openbox (screenshot: DISPLAY=:99 import -window root shot.png).
 # Options after the script name go to the meter stand-in, e.g. ./start.sh --model RM3545A-2
 set -u
 cd "$(dirname "$0")"
@@ -17,10 +17,13 @@ socat PTY,link=/dev/ttyUSB9,raw,echo=0 TCP:127.0.0.1:23 &
 line=$!
 screen=
 if [ -z "${DISPLAY:-}" ]; then
-    Xvfb :99 -screen 0 1600x1000x24 &
+    Xvfb :99 -screen 0 1920x1080x24 &
     screen=$!
     export DISPLAY=:99
     sleep 1
+    # A window manager, so that the main window opens maximized as the program asks.
+    openbox &
+    screen="$screen $!"
 fi
 trap 'kill $meter $line $screen 2>/dev/null' EXIT
 

@@ -379,8 +379,8 @@ namespace RM3546Application
         private void Setting_Dgv_CurrentCellChanged(object sender, EventArgs e)
         {
             // Selection updates are skipped while the form is loading, when CurrentCell can change
-            // before the grid is ready.
-            if (Loading_flg) { return; }
+            // before the grid is ready, and when the grid is left with no current cell.
+            if (Loading_flg || Setting_Dgv.CurrentCell == null) { return; }
 
             // Here the channel is taken as row index plus one, which assumes rows are in channel
             // order, unlike the click handlers that read the CH cell.

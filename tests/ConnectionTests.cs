@@ -32,7 +32,7 @@ namespace RM3546Application.Tests
             });
         }
 
-        [Fact(Skip = "Blocked: Mono's DataVisualization Chart.BeginInit throws NotImplementedException, so the main window cannot be built")]
+        [Fact]
         public void Lan_connects_and_the_main_window_shows_the_meter()
         {
             using (var meter = new Meter(5301))
@@ -51,7 +51,7 @@ namespace RM3546Application.Tests
             }
         }
 
-        [Fact(Skip = "Blocked: Mono's DataVisualization Chart.BeginInit throws NotImplementedException, so the main window cannot be built")]
+        [Fact]
         public void Lan_corrects_header_wiring_and_scan_with_a_message()
         {
             using (var meter = new Meter(5302, "--header-on --two-wire --scan-on"))
@@ -92,7 +92,7 @@ namespace RM3546Application.Tests
             }
         }
 
-        [Fact(Skip = "Blocked: Mono's DataVisualization Chart.BeginInit throws NotImplementedException, so the main window cannot be built")]
+        [Fact]
         public void Rs232_connects_through_the_serial_line_after_refresh()
         {
             using (var meter = new Meter(5303, "", "/dev/ttyUSB8"))

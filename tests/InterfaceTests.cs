@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
 
 namespace RM3546Application.Tests
@@ -39,6 +41,25 @@ namespace RM3546Application.Tests
             port.Value = 80;
             Assert.Equal(79, port.Value);
             form.Dispose();
+        }
+
+        [Fact]
+        public void Skip_opens_the_main_window_with_its_three_tabs_and_charts()
+        {
+            var form = new Form_Interface();
+            form.Show();
+            var tabs = new List<string>();
+            string chartTitle = null;
+            Ui.Run(() => Ui.Click(form, "IF_Btn_Skip_Click"), window: w =>
+            {
+                tabs.AddRange(Ui.Control<TabControl>(w, "Main_Tab").TabPages.Cast<TabPage>().Select(page => page.Text));
+                chartTitle = Ui.Control<Chart>(w, "TCR_Chart_Welded").ChartAreas[0].AxisX.Title;
+                w.Close();
+            });
+            Assert.Equal(new[] { "Setting", "TCR", "A-TC" }, tabs);
+            Assert.Equal("Time [s]", chartTitle);
+            Assert.True(form.Visible);
+            form.Close();
         }
 
         [Fact]
