@@ -9,16 +9,6 @@ namespace RM3546Application.Tests
     {
         private const string FailConnect = "Could not connect to the instrument.";
 
-        private static Form_Interface Lan(int port)
-        {
-            var form = new Form_Interface();
-            Ui.Control<RadioButton>(form, "IF_Rbtn_LAN").Checked = true;
-            Ui.Control<TextBox>(form, "IF_Tbx_Address").Text = "127.0.0.1";
-            Ui.Control<NumericUpDown>(form, "IF_Num_Port").Value = port;
-            form.Show();
-            return form;
-        }
-
         // Presses Connect; a main window that opens is read and closed.
         private static List<string> Connect(Form_Interface form, List<string> seen)
         {
@@ -37,7 +27,7 @@ namespace RM3546Application.Tests
         {
             using (var meter = new Meter(5301))
             {
-                var form = Lan(5301);
+                var form = Ui.Lan(5301);
                 var seen = new List<string>();
                 var messages = Connect(form, seen);
                 Assert.Empty(messages);
@@ -56,7 +46,7 @@ namespace RM3546Application.Tests
         {
             using (var meter = new Meter(5302, "--header-on --two-wire --scan-on"))
             {
-                var form = Lan(5302);
+                var form = Ui.Lan(5302);
                 var seen = new List<string>();
                 var messages = Connect(form, seen);
                 Assert.Single(messages);
@@ -66,6 +56,21 @@ namespace RM3546Application.Tests
                 Assert.Equal("OFF", meter.Query(":SYST:HEAD?"));
                 Assert.Equal("W4", meter.Query(":WIRE?"));
                 form.Close();
+            }
+        }
+
+        [Fact]
+        public void Closing_the_main_window_disconnects_and_connect_works_again()
+        {
+            using (var meter = new Meter(5307))
+            {
+                Communication first = null;
+                Ui.Main(meter, w => { first = (Communication)Ui.Field(w, "comm"); Ui.Click(w, "Main_Btn_File_Exit_Click"); });
+                var socket = (System.Net.Sockets.TcpClient)Ui.Field(first, "LANsocket");
+                Assert.False(socket.Connected);
+                string idn = null;
+                Assert.Empty(Ui.Main(meter, w => idn = Ui.Control<Label>(w, "Main_Lab_IDN").Text));
+                Assert.Contains("RM3546", idn);
             }
         }
 
@@ -123,20 +128,20 @@ namespace RM3546Application.Tests
         [Fact]
         public void Connect_failures_are_reported()
         {
-            var form = Lan(5309);
+            var form = Ui.Lan(5309);
             var messages = Ui.Run(() => Ui.Click(form, "IF_Btn_Connect_Click"));
             Assert.Equal(FailConnect, messages[messages.Count - 1]);
             form.Close();
 
             using (var meter = new Meter(5304, "--idn OTHER,XY1234,1,V1.00"))
             {
-                form = Lan(5304);
+                form = Ui.Lan(5304);
                 Assert.Equal(new[] { "The connected instrument is not a supported model." }, Ui.Run(() => Ui.Click(form, "IF_Btn_Connect_Click")));
                 form.Close();
             }
             using (var meter = new Meter(5305, "--scan-running"))
             {
-                form = Lan(5305);
+                form = Ui.Lan(5305);
                 Assert.Equal(new[] { "The instrument is scanning.\r\nStop the scan on the instrument and connect again." }, Ui.Run(() => Ui.Click(form, "IF_Btn_Connect_Click")));
                 form.Close();
             }

@@ -52,6 +52,54 @@ namespace RM3546Application.Tests
             return messages;
         }
 
+        // A connection window set to LAN, 127.0.0.1 and the given port, shown.
+        public static Form_Interface Lan(int port)
+        {
+            var form = new Form_Interface();
+            Control<RadioButton>(form, "IF_Rbtn_LAN").Checked = true;
+            Control<TextBox>(form, "IF_Tbx_Address").Text = "127.0.0.1";
+            Control<NumericUpDown>(form, "IF_Num_Port").Value = port;
+            form.Show();
+            return form;
+        }
+
+        // Connects a connection window to the meter stand-in over LAN and runs body on the main
+        // window that opens, then closes both. Other new windows go to window. Returns the messages.
+        public static List<string> Main(Meter meter, Action<Form> body, Func<string, DialogResult> answer = null, Action<Form> window = null)
+        {
+            var form = Lan(meter.Port);
+            Exception failure = null;
+            var messages = Run(() => Click(form, "IF_Btn_Connect_Click"), answer, w =>
+            {
+                if (!(w is Form_Main))
+                {
+                    window?.Invoke(w);
+                    return;
+                }
+                try { body(w); }
+                catch (Exception e) { failure = e; }
+                w.Close();
+            });
+            form.Close();
+            if (failure != null)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
+            }
+            return messages;
+        }
+
+        // Runs the message loop until done() holds; fails after the timeout.
+        public static void WaitFor(Func<bool> done, int timeoutMs = 30000)
+        {
+            var clock = System.Diagnostics.Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(clock.ElapsedMilliseconds < timeoutMs, "timed out");
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
         public static object Field(object target, string name)
         {
             return Find(target.GetType(), t => t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly)).GetValue(target);
