@@ -16,6 +16,7 @@ namespace RM3546Application.Tests
         public readonly int Port;
         private readonly Process process;
         private readonly Process line;
+        private readonly string pty;
 
         public static string Root
         {
@@ -38,6 +39,7 @@ namespace RM3546Application.Tests
             {
                 Thread.Sleep(100);
             }
+            this.pty = pty;
             if (pty != null)
             {
                 line = Process.Start(new ProcessStartInfo("socat", "PTY,link=" + pty + ",raw,echo=0 TCP:127.0.0.1:" + port) { UseShellExecute = false });
@@ -86,6 +88,8 @@ namespace RM3546Application.Tests
         public void Dispose()
         {
             if (line != null && !line.HasExited) line.Kill();
+            // A killed socat leaves its link behind, which the port list would still show.
+            if (pty != null) File.Delete(pty);
             if (!process.HasExited) process.Kill();
             process.WaitForExit();
         }
