@@ -26,7 +26,7 @@ namespace RM3546Application
             comm.SendMsg($":ATC:CIMP {Setting_Cbx_ATC_CONTACTIMPRV.Text}");
 
             // Reload
-            Load_Channel_Setting(Setting_Selected_CH);
+            Load_Channel_Setting(Setting_Selected_CH, true);
         }
 
         private void Setting_Cbx_ATC_CONTACTCHECK_SelectedIndexChanged(object sender, EventArgs e)
@@ -38,7 +38,7 @@ namespace RM3546Application
             comm.SendMsg($":ATC:CONT {Setting_Cbx_ATC_CONTACTCHECK.Text}");
 
             // Reload
-            Load_Channel_Setting(Setting_Selected_CH);
+            Load_Channel_Setting(Setting_Selected_CH, true);
         }
         private void Setting_Cbx_ATC_MEASCURRENT_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -49,7 +49,7 @@ namespace RM3546Application
             comm.SendMsg($":ATC:CURR {Setting_Cbx_ATC_MEASCURRENT.Text}");
 
             // Reload
-            Load_Channel_Setting(Setting_Selected_CH);
+            Load_Channel_Setting(Setting_Selected_CH, true);
         }
 
         private void Setting_Cbx_ATC_PURERESISTANCE_SelectedIndexChanged(object sender, EventArgs e)
@@ -61,7 +61,7 @@ namespace RM3546Application
             comm.SendMsg($":ATC:PR:STAT {Setting_Cbx_ATC_PURERESISTANCE.Text}");
 
             // Reload
-            Load_Channel_Setting(Setting_Selected_CH);
+            Load_Channel_Setting(Setting_Selected_CH, true);
         }
 
         private void Setting_Cbx_ATC_RANGE_SelectedIndexChanged(object sender, EventArgs e)
@@ -87,7 +87,7 @@ namespace RM3546Application
             }
 
             // Reload
-            Load_Channel_Setting(Setting_Selected_CH);
+            Load_Channel_Setting(Setting_Selected_CH, true);
         }
 
         private void Setting_Cbx_ATC_AVERAGE_STATE_SelectedIndexChanged(object sender, EventArgs e)
@@ -113,7 +113,7 @@ namespace RM3546Application
             }
 
             // Reload
-            Load_Channel_Setting(Setting_Selected_CH);
+            Load_Channel_Setting(Setting_Selected_CH, true);
         }
 
         private void Setting_Num_ATC_AVERAGE_VALUE_ValueChanged(object sender, EventArgs e)
@@ -139,7 +139,7 @@ namespace RM3546Application
             }
 
             // Reload
-            Load_Channel_Setting(Setting_Selected_CH);
+            Load_Channel_Setting(Setting_Selected_CH, true);
         }
 
         private void Setting_Cbx_ATC_AOVC_SelectedIndexChanged(object sender, EventArgs e)
@@ -151,7 +151,7 @@ namespace RM3546Application
             comm.SendMsg($":ATC:AOVC {Setting_Cbx_ATC_AOVC.Text}");
 
             // Reload
-            Load_Channel_Setting(Setting_Selected_CH);
+            Load_Channel_Setting(Setting_Selected_CH, true);
         }
 
         private void Setting_Cbx_ATC_SPEED_SelectedIndexChanged(object sender, EventArgs e)
@@ -168,7 +168,7 @@ namespace RM3546Application
             }
 
             // Reload
-            Load_Channel_Setting(Setting_Selected_CH);
+            Load_Channel_Setting(Setting_Selected_CH, true);
         }
 
         private void Setting_Cbx_ATC_DELAY_STATE_SelectedIndexChanged(object sender, EventArgs e)
@@ -183,7 +183,7 @@ namespace RM3546Application
                 comm.SendMsg(":ATC:DEL:AUTO OFF");
 
             // Reload
-            Load_Channel_Setting(Setting_Selected_CH);
+            Load_Channel_Setting(Setting_Selected_CH, true);
         }
 
         /// <summary>
@@ -199,7 +199,7 @@ namespace RM3546Application
             comm.SendMsg(":ATC:DEL " + ((double)Setting_Num_ATC_DELAY_VALUE.Value * 0.001).ToString());
 
             // Reload
-            Load_Channel_Setting(Setting_Selected_CH);
+            Load_Channel_Setting(Setting_Selected_CH, true);
         }
         #endregion
 
@@ -823,7 +823,7 @@ namespace RM3546Application
                 }
 
                 // Refreshes the controls from the meter for the selected channel after the replay.
-                Load_Channel_Setting(Setting_Selected_CH);
+                Load_Channel_Setting(Setting_Selected_CH, true);
 
                 // InternalATC
                 Setting_Switch_Gbx_Visible(Setting_Cbx_ATC_ATCSET_STATE.Text);

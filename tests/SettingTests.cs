@@ -129,9 +129,11 @@ namespace RM3546Application.Tests
                     Pick(w, "Setting_Cbx_ATC_SPEED", "SLOW");
                     Pick(w, "Setting_Cbx_ATC_RANGE", "1000 ohm");
                     Pick(w, "Setting_Cbx_ATC_AVERAGE_STATE", "ON");
+                    Assert.True(Ui.Control<NumericUpDown>(w, "Setting_Num_ATC_AVERAGE_VALUE").Enabled);
                     Set(w, "Setting_Num_ATC_AVERAGE_VALUE", 4);
                     Pick(w, "Setting_Cbx_ATC_TERM_UNIT", "UNIT2");
                     Pick(w, "Setting_Cbx_ATC_DELAY_STATE", "MANUAL");
+                    Assert.True(Ui.Control<NumericUpDown>(w, "Setting_Num_ATC_DELAY_VALUE").Enabled);
                     Set(w, "Setting_Num_ATC_DELAY_VALUE", 20);
                     Pick(w, "Setting_Cbx_ATC_AOVC", "ON");
                     Pick(w, "Setting_Cbx_ATC_PURERESISTANCE", "ON");
@@ -237,6 +239,8 @@ namespace RM3546Application.Tests
                         Ui.Click(w, "Setting_Btn_Load_Click");
                         Assert.Equal("MEDIUM", Cell(w, 7, 6));
                         Assert.Equal("OFF", Cell(w, 12, 8));
+                        // The meter is back on the channel the tab shows.
+                        Assert.Equal("1", meter.Query(":CH?"));
                         // Only the current channel's block of the file.
                         meter.Query(":CH 9;:SAMP:RATE SLOW;:CH 10;:SAMP:RATE SLOW");
                         Row(w, 9);
