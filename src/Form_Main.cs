@@ -519,6 +519,8 @@ namespace RM3546Application
                         this.Main_Tab.TabPages.Insert(1, this.Main_Tab_TCR);
                         this.DGV_Restore_Style((int)MODE.TCR);
                     }
+                    // Mono leaves the selection on index 0 (Setting) while the A-TC page stays shown.
+                    this.Main_Tab.SelectedTab = this.Main_Tab_ATC;
                     
                     this.comm.SendQueryMsg(":CH?");
                     this.DGV_Set_Selected_Row(0, int.Parse(this.comm.RcvMsg));
