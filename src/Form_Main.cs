@@ -423,6 +423,8 @@ namespace RM3546Application
                     // order, with only TCR left while the run was active.
                     this.Main_Tab.TabPages.Insert(0, this.Main_Tab_SETTING);
                     this.Main_Tab.TabPages.Insert(2, this.Main_Tab_ATC);
+                    // Mono leaves the selection on index 0 (Setting) while the TCR page stays shown.
+                    this.Main_Tab.SelectedTab = this.Main_Tab_TCR;
 
                     this.DGV_Restore_Style((int)MODE.SETTING);
                     this.DGV_Restore_Style((int)MODE.ATC);

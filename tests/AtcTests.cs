@@ -200,17 +200,6 @@ namespace RM3546Application.Tests
             }
         }
 
-        // Answers Mono's save dialog (a form whose owner is the SaveFileDialog) with a file name.
-        private static Action<Form> SaveAs(Queue<string> names)
-        {
-            return w =>
-            {
-                var dialog = (FileDialog)Ui.Field(w, "owner");
-                Ui.Control<ComboBox>(dialog, "fileNameComboBox").Text = names.Dequeue();
-                Ui.Control<Button>(dialog, "openSaveButton").PerformClick();
-            };
-        }
-
         [Fact]
         public void Saves_the_measurement_as_csv_and_each_chart_as_png()
         {
@@ -237,7 +226,7 @@ namespace RM3546Application.Tests
                         // Channel 2 has A-TC off: its temperature chart is refused.
                         Ui.Call(w, "ATC_Dgv_Measure_CellClick", w, new DataGridViewCellEventArgs(0, 1));
                         Ui.Click(w, "ATC_Btn_Save_Click");
-                    }, SaveAs(names));
+                    }, w => Ui.Answer(w, names.Dequeue()));
                     Assert.Equal(new[] { Ready, Complete, "The file was saved.", "The file was saved.", "The file was saved.", NoData }, messages);
 
                     string[] lines = File.ReadAllLines(Path.Combine(dir, "data.csv"));

@@ -185,27 +185,6 @@ namespace RM3546Application.Tests
             }
         }
 
-        // Answers a save or open dialog of Mono's WinForms with a path, as typing it and
-        // pressing Save/Open would.
-        private static void Answer(Form dialog, string path)
-        {
-            var controls = All(dialog).ToList();
-            controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
-            controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> All(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control grandchild in All(child))
-                {
-                    yield return grandchild;
-                }
-            }
-        }
-
         private static string TempFile(string name)
         {
             string path = Path.Combine(Path.GetTempPath(), "rm3546-test-" + Guid.NewGuid().ToString("N") + "-" + name);
@@ -247,7 +226,7 @@ namespace RM3546Application.Tests
                         Ui.Control<RadioButton>(w, "Setting_Rbtn_Load_current").Checked = true;
                         Ui.Click(w, "Setting_Btn_Load_Click");
                         Assert.Equal("MEDIUM", Cell(w, 9, 6));
-                    }, window: d => Answer(d, path));
+                    }, window: d => Ui.Answer(d, path));
                     Assert.Equal(new[] { "The file was saved.", "Load the settings of all channels?", "The settings were loaded.",
                         "The file holds the settings of all channels.\r\nLoad only the settings of CH09?", "The settings were loaded." }, messages);
                     Assert.Equal("SLOW", Ask(meter, 10, ":SAMP:RATE?"));
@@ -289,7 +268,7 @@ namespace RM3546Application.Tests
                         Ui.Control<RadioButton>(w, "Setting_Rbtn_Load_all").Checked = true;
                         Ui.Click(w, "Setting_Btn_Load_Click");
                         Assert.Equal(new[] { "False", "SLOW2", "9" }, new[] { Cell(w, 20, 1), Cell(w, 20, 6), Cell(w, 20, 7) });
-                    }, window: d => Answer(d, path));
+                    }, window: d => Ui.Answer(d, path));
                     Assert.Equal(new[] { "The file was saved.", "Load the CH02 settings of the file into CH06?", "The settings were loaded.",
                         "The file holds only the settings of CH02.\r\nLoad them into every channel?", "The settings were loaded." }, messages);
                     Assert.Equal("OFF,OFF,SLOW2", meter.Query(":CH:STAT? 1;:CH:STAT? 13;:CH 13;:SAMP:RATE?").Replace(';', ','));
@@ -325,7 +304,7 @@ namespace RM3546Application.Tests
                             path = file;
                             Ui.Click(w, "Setting_Btn_Load_Click");
                         }
-                    }, window: d => Answer(d, path));
+                    }, window: d => Ui.Answer(d, path));
                     Assert.Equal(new[] {
                         "The file name is invalid.\r\nSelect a setting file (*.pnl).",
                         "The file name is invalid.\r\nSelect a setting file (*.pnl).", "The settings could not be loaded.",

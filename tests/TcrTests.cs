@@ -86,7 +86,7 @@ namespace RM3546Application.Tests
                     Ui.Click(w, "TCR_Btn_Start_Click");
                     seen.Add(Text(w, "TCR_Lab_MeasStatus_MeasNum"));
                     seen.Add(Text(w, "TCR_Lab_MeasStatus_CurrStatus"));
-                    seen.Add(Tabs(w));
+                    seen.Add(Tabs(w) + " " + Ui.Control<TabControl>(w, "Main_Tab").SelectedTab.Name);
                     seen.Add(string.Join("|", Row(w, 0)));
                     seen.Add(string.Join("|", Row(w, 1)));
                     var welded = Ui.Control<Chart>(w, "TCR_Chart_Welded");
@@ -104,7 +104,7 @@ namespace RM3546Application.Tests
                 Assert.Equal(new[] { Ready, Complete }, messages);
                 Assert.Equal("10 / 10", seen[0]);
                 Assert.Equal("Stopped", seen[1]);
-                Assert.Equal("Main_Tab_SETTING,Main_Tab_TCR,Main_Tab_ATC", seen[2]);
+                Assert.Equal("Main_Tab_SETTING,Main_Tab_TCR,Main_Tab_ATC Main_Tab_TCR", seen[2]);
                 // The stand-in's channels have 3930 and 3130 ppm/K; the span passes 1 C.
                 var row1 = seen[3].Split('|');
                 var row3 = seen[4].Split('|');
@@ -208,17 +208,6 @@ namespace RM3546Application.Tests
                 Assert.Equal("IMMEDIATE", meter.Query(":TRIG:SOUR?"));
             }
         }
-    
-        // Answers Mono's save dialog (a form of CommonDialog) with a file name, as a user would.
-        private static Action<Form> SaveAs(Func<string> path)
-        {
-            return f =>
-            {
-                var dialog = Ui.Field(f, "owner");
-                ((ComboBox)Ui.Field(dialog, "fileNameComboBox")).Text = path();
-                ((Button)Ui.Field(dialog, "openSaveButton")).PerformClick();
-            };
-        }
 
         [Fact]
         public void Save_writes_the_csv_and_both_charts_through_the_save_dialog()
@@ -241,7 +230,7 @@ namespace RM3546Application.Tests
                     Ui.Control<RadioButton>(w, "TCR_Rbtn_Save_Chart_Temperature").Checked = true;
                     next = Path.Combine(dir, "temperature.png");
                     Ui.Click(w, "TCR_Btn_Save_Click");
-                }, window: SaveAs(() => next));
+                }, window: f => Ui.Answer(f, next));
                 Properties.Settings.Default.Reset();
                 string saved = "The file was saved.";
                 Assert.Equal(new[] { Ready, Complete, saved, saved, saved }, messages);

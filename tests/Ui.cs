@@ -88,6 +88,15 @@ namespace RM3546Application.Tests
             return messages;
         }
 
+        // Answers Mono's file dialog (a form whose owner is the Save/OpenFileDialog) with a path, as
+        // typing it and pressing Save/Open would.
+        public static void Answer(Form window, string path)
+        {
+            object dialog = Field(window, "owner");
+            Control<ComboBox>(dialog, "fileNameComboBox").Text = path;
+            Control<Button>(dialog, "openSaveButton").PerformClick();
+        }
+
         // Runs the message loop until done() holds; fails after the timeout.
         public static void WaitFor(Func<bool> done, int timeoutMs = 30000)
         {
