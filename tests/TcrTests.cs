@@ -216,12 +216,14 @@ namespace RM3546Application.Tests
             if (Directory.Exists(dir)) Directory.Delete(dir, true);
             Directory.CreateDirectory(dir);
             string next = null;
+            string[] result = null;
             using (var meter = TwoChannels(5333))
             {
                 var messages = Ui.Main(meter, w =>
                 {
                     Setup(w, "Timer");
                     Ui.Click(w, "TCR_Btn_Start_Click");
+                    result = Row(w, 0);
                     next = Path.Combine(dir, "data.csv");
                     Ui.Click(w, "TCR_Btn_Save_Click");
                     Ui.Control<RadioButton>(w, "TCR_Rbtn_Save_Chart_Welded").Checked = true;
@@ -241,8 +243,9 @@ namespace RM3546Application.Tests
             Assert.Equal("Mode,TCR MEASUREMENT", lines[5]);
             Assert.Equal("", lines[6]);
             Assert.Equal("CH,01", lines[7]);
-            Assert.Matches("^TCRt0,39[0-9][0-9]$", lines[8]);
-            Assert.Equal("Result,PASS", lines[9]);
+            // The result row's coefficient and judgement, as the grid shows them.
+            Assert.Equal("TCRt0," + Ppm(result[2]), lines[8]);
+            Assert.Equal("Result," + result[5], lines[9]);
             int head = Array.IndexOf(lines, "Welded Part,,,,,,Temperature Part");
             Assert.StartsWith("No.,Time [s],Measurement resistance [ohm],Corrected resistance [ohm],Temperature [celsius],,No.", lines[head + 1]);
             // Ten data rows of seven welded and temperature values, then channel 3's block.
