@@ -28,10 +28,10 @@ namespace RM3546Application.Tests
         private const string Abort = "The measurement was aborted.";
 
         // A meter whose channels 1 and 3 are the ones the TCR tab lists (channel on, A-TC on: the
-        // stand-in has A-TC on for odd channels); a fast temperature swing gives a real span.
+        // stand-in has A-TC on for odd channels); a steep, nearly straight temperature rise gives a real span.
         private static Meter TwoChannels(int port, string options = "")
         {
-            var meter = new Meter(port, "--temp-tau 0.5 " + options);
+            var meter = new Meter(port, "--temp-tau 20 --temp-amp 50 " + options);
             for (int ch = 2; ch <= 20; ch++)
             {
                 if (ch != 3) meter.Query(":CH:STAT OFF," + ch);
