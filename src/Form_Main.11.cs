@@ -98,7 +98,7 @@ namespace RM3546Application
                 {
                     this.atcResult.average_num[index] = int.Parse(this.Setting_Dgv.Rows[index].Cells[7].Value.ToString());
                 }
-                // ATC averaging is filled in only for RM3545. On other models the array keeps its
+                // ATC averaging is filled in only for RM3546. On other models the array keeps its
                 // default of 0 for every channel.
                 if (this.EQUIPMENT_MODEL == MODEL.RM3546)
                 {
@@ -457,7 +457,7 @@ namespace RM3546Application
                 }
             }
 
-            // The temperature chart is filled only for RM3545 with ATC on. Otherwise it stays
+            // The temperature chart is filled only for RM3546 with ATC on. Otherwise it stays
             // cleared.
             if (this.EQUIPMENT_MODEL != MODEL.RM3546)
             {

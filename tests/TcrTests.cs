@@ -254,7 +254,9 @@ namespace RM3546Application.Tests
                 var cells = lines[head + 1 + i].Split(',');
                 Assert.Equal(10, cells.Length);
                 Assert.Equal(i.ToString(), cells[0]);
-                Assert.InRange(double.Parse(cells[2], CultureInfo.InvariantCulture), 0.00098, 0.00104);
+                // Channel 1's part, 1 mohm at 20 C and 3930 ppm/K, read at the temperature beside it.
+                double measured = double.Parse(cells[2], CultureInfo.InvariantCulture), temperature = double.Parse(cells[4], CultureInfo.InvariantCulture);
+                Assert.InRange(measured / (1 + 3930e-6 * (temperature - 20)), 0.998e-3, 1.002e-3);
             }
             Assert.Equal("CH,03", lines[head + 13]);
             foreach (var png in new[] { "welded.png", "temperature.png" })

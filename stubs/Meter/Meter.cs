@@ -42,7 +42,7 @@ namespace MeterStandIn
         public Meter(Options opt)
         {
             o = opt;
-            rnd = new Random(o.Seed);
+            rnd = new Random(1);
             atcModel = o.Model == "RM3546";
             idn = o.Idn ?? "STANDIN," + o.Model + ",000000001,V1.00";
 
@@ -77,11 +77,11 @@ namespace MeterStandIn
             gl[":SCAN:MODE"] = o.ScanOn ? "ON" : "OFF";
             gl[":TRIG:SOUR"] = "IMMEDIATE";
 
-            ch = new Channel[o.Channels];
-            for (int n = 1; n <= o.Channels; n++)
+            ch = new Channel[Options.Channels];
+            for (int n = 1; n <= Options.Channels; n++)
             {
                 var c = ch[n - 1] = new Channel { No = n };
-                double e = -3 + 5.0 * (n - 1) / Math.Max(1, o.Channels - 1);       // 1 mOhm .. 100 Ohm at 20 C
+                double e = -3 + 5.0 * (n - 1) / (Options.Channels - 1);       // 1 mOhm .. 100 Ohm at 20 C
                 c.R0 = double.Parse(Math.Pow(10, e).ToString("G3", Inv), Inv);
                 c.Alpha = 3930 - 400 * ((n - 1) % 5);
                 c.Rp0 = 20 * (1 + 0.001 * (n - 1));
@@ -275,7 +275,7 @@ namespace MeterStandIn
         // ---- formats and parameter checks ----
 
         static bool Real(double x) { return !double.IsNaN(x) && !double.IsInfinity(x); }
-        string Sentinel(double x) { return double.IsNaN(x) ? o.Abnormal : o.Overrange; }
+        string Sentinel(double x) { return double.IsNaN(x) ? "+1.0000E+21" : "+9.9999E+20"; }
         static string Status(double x) { return Real(x) ? "0" : double.IsNaN(x) ? "2" : "1"; }
         string Fmt(double x, int digits)
         {

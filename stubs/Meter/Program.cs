@@ -12,9 +12,9 @@ namespace MeterStandIn
 {
     class Options
     {
-        public int Port = 23, Channels = 20, Seed = 1;
+        public const int Channels = 20;
+        public int Port = 23;
         public string Model = "RM3546", Idn, ThermTerm = "2,1,10";
-        public string Overrange = "+9.9999E+20", Abnormal = "+1.0000E+21";
         public bool HeaderOn, TwoWire, ScanOn, ScanRunning, FrontCheck, Verbose;
         public double TimeScale = 1, TempBase = 23, TempAmp = 5, TempTau = 60, IoPeriod = 3, IoWidth = 0.5;
         public HashSet<int> AbnormalCh = new HashSet<int>();
@@ -27,17 +27,13 @@ namespace MeterStandIn
   --scan-on             start with :SCAN:MODE ON
   --scan-running        :SCAN:STAT? answers 1 (the connection window refuses the meter)
   --front-check         :SENS:FRON? answers 1
-  --channels N          channels 1..N (default 20)
   --abnormal-ch LIST    channels (e.g. 3,5) whose readings are abnormal (contact error)
-  --overrange TEXT      reading sent when over range (default +9.9999E+20)
-  --abnormal TEXT       reading sent when abnormal (default +1.0000E+21)
   --time-scale F        factor on measuring times (default 1; 0 = answer at once)
   --temp-base C, --temp-amp K, --temp-tau S
                         temperature = base + amp * sin(t / tau) (default 23, 5, 60)
   --io-period S, --io-width S
                         :IO:INP? bit 0 is 1 for WIDTH s every PERIOD s (default 3, 0.5)
   --thermistor-term U,A,B  terminals of the 10 kohm (B 4000) thermistor (default 2,1,10)
-  --seed N              noise seed (default 1)
   -v, --verbose         print every line received and sent";
 
         public static Options Parse(string[] args)
@@ -50,7 +46,6 @@ namespace MeterStandIn
                 Func<string> next = () => { if (++i >= args.Length) throw new ArgumentException(a + " needs a value"); return args[i]; };
                 switch (a)
                 {
-                    case "--port": o.Port = int.Parse(next(), inv); break;
                     case "--model": o.Model = next(); break;
                     case "--idn": o.Idn = next(); break;
                     case "--header-on": o.HeaderOn = true; break;
@@ -58,10 +53,7 @@ namespace MeterStandIn
                     case "--scan-on": o.ScanOn = true; break;
                     case "--scan-running": o.ScanRunning = true; break;
                     case "--front-check": o.FrontCheck = true; break;
-                    case "--channels": o.Channels = int.Parse(next(), inv); break;
                     case "--abnormal-ch": foreach (var s in next().Split(',')) o.AbnormalCh.Add(int.Parse(s, inv)); break;
-                    case "--overrange": o.Overrange = next(); break;
-                    case "--abnormal": o.Abnormal = next(); break;
                     case "--time-scale": o.TimeScale = double.Parse(next(), inv); break;
                     case "--temp-base": o.TempBase = double.Parse(next(), inv); break;
                     case "--temp-amp": o.TempAmp = double.Parse(next(), inv); break;
@@ -69,7 +61,6 @@ namespace MeterStandIn
                     case "--io-period": o.IoPeriod = double.Parse(next(), inv); break;
                     case "--io-width": o.IoWidth = double.Parse(next(), inv); break;
                     case "--thermistor-term": o.ThermTerm = next().Replace(" ", ""); break;
-                    case "--seed": o.Seed = int.Parse(next(), inv); break;
                     case "-v": case "--verbose": o.Verbose = true; break;
                     default:
                         int p;
@@ -77,7 +68,6 @@ namespace MeterStandIn
                         throw new ArgumentException("unknown option " + a);
                 }
             }
-            if (o.Channels < 1) throw new ArgumentException("--channels must be 1 or more");
             return o;
         }
     }
