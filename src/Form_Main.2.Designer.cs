@@ -1056,6 +1056,7 @@ namespace RM3546Application
             this.Setting_Dgv.RowHeadersVisible = false;
             this.Setting_Dgv.RowTemplate.Height = 27;
             this.Setting_Dgv.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.Setting_Dgv_CellClick);
+            this.Setting_Dgv.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.Setting_Dgv_CellContentClick);
             this.Setting_Dgv.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.Setting_Dgv_CellDoubleClick);
             this.Setting_Dgv.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.Setting_Dgv_ColumnWidthChanged);
             this.Setting_Dgv.CurrentCellChanged += new System.EventHandler(this.Setting_Dgv_CurrentCellChanged);

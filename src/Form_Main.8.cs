@@ -426,6 +426,21 @@ namespace RM3546Application
         }
 
         /******************************************************************************
+        ' Function Name   : Setting_Dgv_CellContentClick
+        ' Description      : チェックボックスのクリック
+        ' Return value     : なし
+        ' Argument         : sender - イベント発生元、e - イベントデータ
+        '******************************************************************************/
+        private void Setting_Dgv_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            // Mono toggles the ON/OFF box without raising CurrentCellDirtyStateChanged; Windows has already committed it here.
+            if (e.ColumnIndex == 1 && e.RowIndex >= 0 && !Equals(Setting_Dgv.CurrentCell.EditedFormattedValue, Setting_Dgv.CurrentCell.FormattedValue))
+            {
+                Setting_Dgv_CurrentCellDirtyStateChanged(sender, e);
+            }
+        }
+
+        /******************************************************************************
         ' Function Name   : Setting_Dgv_CellClick
         ' Description      : 選択行の更新。
         ' Return value     : なし

@@ -33,6 +33,17 @@ namespace RM3546Application.Tests
             Ui.Call(w, "Setting_Dgv_CellClick", w, new DataGridViewCellEventArgs(3, channel - 1));
         }
 
+        // Clicks the middle of a cell's box as the grid receives a mouse click: a left button down
+        // and up through its window procedure.
+        private static void Press(DataGridView grid, int column, int row)
+        {
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(column, row, false), box = grid[column, row].ContentBounds;
+            int x = cell.X + box.X + box.Width / 2, y = cell.Y + box.Y + box.Height / 2;
+            Ui.Call(grid, "WndProc", Message.Create(grid.Handle, 0x201, (IntPtr)1, (IntPtr)((y << 16) | x)));
+            Ui.Call(grid, "WndProc", Message.Create(grid.Handle, 0x202, IntPtr.Zero, (IntPtr)((y << 16) | x)));
+            Application.DoEvents();
+        }
+
         // Asks the meter about one channel.
         private static string Ask(Meter meter, int channel, string query)
         {
@@ -66,6 +77,27 @@ namespace RM3546Application.Tests
                     Assert.Equal(5, Ui.Control<NumericUpDown>(w, "Setting_Num_AVERAGE_VALUE").Value);
                     Assert.True(Ui.Control<GroupBox>(w, "Setting_Gbx_MUX").Visible);
                     Assert.False(Ui.Control<GroupBox>(w, "Setting_Gbx_ATC").Visible);
+                }));
+            }
+        }
+
+        [Fact]
+        public void Clicking_a_channel_box_turns_it_off_and_on_in_the_meter_and_the_measurement_tabs()
+        {
+            using (var meter = new Meter(5319))
+            {
+                meter.Query(":CH 4;:ATC:TCOR:STAT ON");
+                Assert.Empty(Ui.Main(meter, w =>
+                {
+                    Func<string, string> listed = grid => string.Join(" ", Ui.Control<DataGridView>(w, grid).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+                    Press(Ui.Control<DataGridView>(w, "Setting_Dgv"), 1, 3);
+                    Assert.Equal("OFF", Ask(meter, 4, ":CH:STAT?"));
+                    Assert.Equal("01 03 05 07 09 11 13 15 17 19", listed("TCR_Dgv_Measure"));
+                    Assert.DoesNotContain("04", listed("ATC_Dgv_Measure"));
+                    Press(Ui.Control<DataGridView>(w, "Setting_Dgv"), 1, 3);
+                    Assert.Equal("ON", Ask(meter, 4, ":CH:STAT?"));
+                    Assert.Equal("01 03 04 05 07 09 11 13 15 17 19", listed("TCR_Dgv_Measure"));
+                    Assert.Contains("04", listed("ATC_Dgv_Measure"));
                 }));
             }
         }
