@@ -37,7 +37,7 @@ namespace RM3546Application
             if (!mutex.WaitOne(TimeSpan.Zero, true))
             {
                 //¶ฏภ๛ฯ๒ฟ๒
-                MessageBox.Show(new Form { TopMost = true }, Properties.Resources.Msg_Already_Running);
+                using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, Properties.Resources.Msg_Already_Running);
                 //ฝแส๘พ๔ฤฃส฿
                 Environment.Exit(0);
                 return;
@@ -128,10 +128,10 @@ namespace RM3546Application
             {
                 folderName = "ko";
             }
-            // The path is built from the current working directory, as in
+            // The path is built from the program's folder, as in
             // "<dir>//ja//RM3546_Application Manual_JA.pdf". If SYSTEM_LANGUAGE is not one of the
             // five codes, folderName stays empty and the file name ends "Manual_.pdf".
-            String exePath = System.Environment.CurrentDirectory;
+            String exePath = Application.StartupPath;
             exePath = exePath + "//" + folderName;
             exePath = exePath + "//RM3546_Application Manual_" + folderName.ToUpper() + ".pdf";
             // Any failure to open the PDF, such as a missing file or no viewer, is reported by the
@@ -143,7 +143,7 @@ namespace RM3546Application
             }
             catch
             {
-                MessageBox.Show(new Form { TopMost = true }, Properties.Resources.Msg_No_Manual);    //error message
+                using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, Properties.Resources.Msg_No_Manual);    //error message
             }
         }
 
@@ -250,7 +250,7 @@ namespace RM3546Application
                 Set_Language_Check();
 
                 //ภ๛ฯ๎
-                MessageBox.Show(new Form { TopMost = true }, Properties.Resources.Msg_Language);
+                using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, Properties.Resources.Msg_Language);
             }
         }
 
@@ -262,16 +262,17 @@ namespace RM3546Application
             IF_Cbx_RS_Port.Items.Clear();
 
             //ชฆฝ๙ถิฯ๓
-            ManagementClass mymc = new ManagementClass("Win32_PNPEntity");
-            ManagementObjectCollection myObjects = mymc.GetInstances();
-
-            foreach (ManagementObject myObject in myObjects)
+            using (ManagementClass mymc = new ManagementClass("Win32_PNPEntity"))
+            using (ManagementObjectCollection myObjects = mymc.GetInstances())
             {
-                // Only Plug and Play devices whose DeviceID contains "108F" are offered as USB
-                // ports.
-                if (myObject.GetPropertyValue("DeviceID").ToString().Contains("108F"))
+                foreach (ManagementObject myObject in myObjects)
                 {
-                    IF_Cbx_USB_Port.Items.Add((string)myObject.GetPropertyValue("Name"));
+                    // Only Plug and Play devices whose DeviceID contains "108F" are offered as USB
+                    // ports.
+                    if (myObject.GetPropertyValue("DeviceID").ToString().Contains("108F"))
+                    {
+                        IF_Cbx_USB_Port.Items.Add((string)myObject.GetPropertyValue("Name"));
+                    }
                 }
             }
 
@@ -334,6 +335,7 @@ namespace RM3546Application
 
             //ฝแน๛
             CONNECT_RESULT cr = CONNECT_RESULT.SUCCESS;
+            bool connected = false;
             
             try
             {
@@ -370,6 +372,7 @@ namespace RM3546Application
                 //ณษนฆมห
                 if (cr == CONNECT_RESULT.SUCCESS)
                 {
+                    connected = true;
                     //มชฝำา์ณฃ
                     if (!comm.SendQueryMsg("*idn?", 3000, false))
                     {
@@ -404,9 +407,13 @@ namespace RM3546Application
             catch (Exception ex)
             {
                 // After an exception both this text and the general connect failure message
-                // appear. Failure to connect does not call Disconnect, while the later failures
-                // do.
-                MessageBox.Show(new Form { TopMost = true }, ex.Message);
+                // appear. Failure to connect does not call Disconnect; an exception after the
+                // connection opened closes it here, as the later failures do.
+                using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, ex.Message);
+                if (connected)
+                {
+                    comm.Disconnect();
+                }
                 cr = CONNECT_RESULT.FAIL_CONNECT;
             }
 
@@ -425,34 +432,34 @@ namespace RM3546Application
                 case CONNECT_RESULT.FAIL_CONNECT:
                 {
                     //ภ๛ฯ๎
-                    MessageBox.Show(new Form { TopMost = true }, Properties.Resources.Msg_Fail_Connect);
+                    using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, Properties.Resources.Msg_Fail_Connect);
                     break;
                 }
                 case CONNECT_RESULT.FAIL_RESPOND:
                 {
                     //ปฺอฑ
-                    MessageBox.Show(new Form { TopMost = true }, Properties.Resources.Msg_Fail_Respond);
+                    using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, Properties.Resources.Msg_Fail_Respond);
                     comm.Disconnect();
                     break;
                 }
                 case CONNECT_RESULT.FAIL_MODEL:
                 {
                     //ะอบ๐ฒปฦฅลไ
-                    MessageBox.Show(new Form { TopMost = true }, Properties.Resources.Msg_Fail_Model);
+                    using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, Properties.Resources.Msg_Fail_Model);
                     comm.Disconnect();
                     break;
                 }
                 case CONNECT_RESULT.FAIL_RUNNING:
                 {
                     //ีๆิฺา์ณฃ                
-                    MessageBox.Show(new Form { TopMost = true }, Properties.Resources.Msg_Fail_Running_1 + "\r\n" + Properties.Resources.Msg_Fail_Running_2);
+                    using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, Properties.Resources.Msg_Fail_Running_1 + "\r\n" + Properties.Resources.Msg_Fail_Running_2);
                     comm.Disconnect();
                     break;
                 }
                 case CONNECT_RESULT.FAIL_FRONTCHECK:
                 {
                     //ว░ปหจร่์ณฃ                
-                    MessageBox.Show(new Form { TopMost = true }, Properties.Resources.Msg_Fail_Frontcheck_1 + "\r\n" + Properties.Resources.Msg_Fail_Frontcheck_2);
+                    using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, Properties.Resources.Msg_Fail_Frontcheck_1 + "\r\n" + Properties.Resources.Msg_Fail_Frontcheck_2);
                     comm.Disconnect();
                     break;
                 }

@@ -27,6 +27,7 @@ namespace RM3546Application
                 //Check if the entered value is an IP address.
                 if (IPAddress.TryParse(IPaddress, out chkIP))
                 {
+                    if (LANsocket != null) LANsocket.Close();
                     LANsocket = new TcpClient();
                     LANsocket.NoDelay = true;
                     LANsocket.Connect(chkIP, Convert.ToInt32(port));
@@ -35,7 +36,8 @@ namespace RM3546Application
             }
             catch (Exception e)
             {
-                MessageBox.Show(new Form { TopMost = true }, e.Message);
+                LANsocket.Close();
+                using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, e.Message);
             }
 
             return flag;
@@ -56,7 +58,7 @@ namespace RM3546Application
             }
             catch (Exception e)
             {
-                MessageBox.Show(new Form { TopMost = true }, e.Message);
+                using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, e.Message);
             }
 
             return flag;
@@ -81,7 +83,7 @@ namespace RM3546Application
             }
             catch (Exception e)
             {
-                MessageBox.Show(new Form { TopMost = true }, e.Message);
+                using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, e.Message);
             }
 
             return flag;
@@ -114,7 +116,7 @@ namespace RM3546Application
                     if (LANsocket.GetStream().DataAvailable)
                     {
                         size = LANsocket.GetStream().Read(RecByte, 0, RecByte.Length);
-                        RecStr = Encoding.Default.GetString(RecByte).Substring(0, size);
+                        RecStr = Encoding.Default.GetString(RecByte, 0, size);
                         RecStr = RecStr.Replace("\r", "");
                         if (RecStr.IndexOf("\n") >= 0)
                         {
@@ -145,7 +147,7 @@ namespace RM3546Application
                 RcvMsg = "TIMEOUT";
                 if (!NoTIMEOUT)
                 {
-                    MessageBox.Show(new Form { TopMost = true }, RcvMsg);
+                    using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, RcvMsg);
                 }
 
 
@@ -154,7 +156,7 @@ namespace RM3546Application
             catch (Exception e)
             {
                 RcvMsg = "Error";
-                MessageBox.Show(new Form { TopMost = true }, e.Message);
+                using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, e.Message);
             }
             finally
             {

@@ -30,7 +30,7 @@ namespace RM3546Application
             }
             catch (Exception e)
             {
-                MessageBox.Show(new Form { TopMost = true }, e.Message);
+                using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, e.Message);
             }
 
             return flag;
@@ -56,7 +56,7 @@ namespace RM3546Application
             }
             catch (Exception e)
             {
-                MessageBox.Show(new Form { TopMost = true }, e.Message);
+                using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, e.Message);
             }
 
             return flag;
@@ -79,7 +79,7 @@ namespace RM3546Application
             }
             catch (Exception e)
             {
-                MessageBox.Show(new Form { TopMost = true }, e.Message);
+                using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, e.Message);
             }
 
             return flag;
@@ -140,7 +140,7 @@ namespace RM3546Application
                 RcvMsg = "TIMEOUT";
                 if (!NoTIMEOUT)
                 {
-                    MessageBox.Show(new Form { TopMost = true }, RcvMsg);
+                    using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, RcvMsg);
                 }
 
                 return flag;
@@ -148,7 +148,7 @@ namespace RM3546Application
             catch (Exception e)
             {
                 RcvMsg = "Error";
-                MessageBox.Show(new Form { TopMost = true }, e.Message);
+                using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, e.Message);
             }
             finally
             {

@@ -82,7 +82,12 @@ namespace RM3546Application
             }
             if (!CheckLatestVersion(UriLatestSetup))
             {
-                if (dispmsg)
+                if (dispmsg && latest_ver_setup == null)
+                {
+                    //The version could not be read.
+                    MessageBox.Show(Resources.Msg_Update_Fail, AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                else if (dispmsg)
                 {
                     //It is the latest version.
                     MessageBox.Show(string.Format(Resources.Msg_Update_Latest, GetVersionString(Assembly.GetExecutingAssembly().GetName().Version.ToString())), AppName, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -112,7 +117,7 @@ namespace RM3546Application
 
             try
             {
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Thread.CurrentThread.CurrentUICulture.Name.Contains("zh-CN") ? UriCheckInternetChinese : UriCheckInternet);
                 request.Method = "GET";
@@ -197,6 +202,7 @@ namespace RM3546Application
             }
             catch (Exception)
             {
+                latest_ver_setup = null;
                 return false;
             }
 
@@ -451,7 +457,16 @@ namespace RM3546Application
 
 
             //Decompress the downloaded ZIP file into a folder for decompression
-            ZipFile.ExtractToDirectory(Path.Combine(FolderTemporary, FileDownloadZipLocal), Path.Combine(FolderTemporary, FolderExtract));
+            try
+            {
+                ZipFile.ExtractToDirectory(Path.Combine(FolderTemporary, FileDownloadZipLocal), Path.Combine(FolderTemporary, FolderExtract));
+            }
+            catch (Exception)
+            {
+                MessageBox.Show(Resources.Msg_Update_Fail, AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Flag_Setup = false;
+                return;
+            }
 
             //Delete the downloaded ZIP file.
             File.Delete(Path.Combine(FolderTemporary, FileDownloadZipLocal));
@@ -471,12 +486,14 @@ namespace RM3546Application
                 }
                 catch (Exception)
                 {
+                    MessageBox.Show(Resources.Msg_Update_Fail, AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Flag_Setup = false;
                 }
             }
             else
             {
                 Console.WriteLine("インストーラーのEXEファイルが見つからない");
+                MessageBox.Show(Resources.Msg_Update_Fail, AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Flag_Setup = false;
             }
         }

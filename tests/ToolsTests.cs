@@ -31,7 +31,7 @@ namespace RM3546Application.Tests
             Tools.ConvFileName4CopyWithBrackets("/d/data(3).csv", out name);
             Assert.Equal("/d/data(4).csv", name);
             Tools.ConvFileName4CopyWithBrackets("/d/data(-2).csv", out name);
-            Assert.Equal("/d\\data(-2)(1).csv", name);
+            Assert.Equal("/d/data(-2)(1).csv", name);
         }
     }
 }

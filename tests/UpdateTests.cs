@@ -47,6 +47,34 @@ namespace RM3546Application.Tests
                 Script("stop.sh", "");
             }
 
+            // A failed version request is a failure, not the latest version.
+            Script("start.sh", "--fail-version");
+            try
+            {
+                Assert.Equal(new[] { Resources.Msg_Update_Fail }, Ui.Run(() => new Update().Execution(true)));
+            }
+            finally
+            {
+                Script("stop.sh", "");
+            }
+
+            // A truncated zip ends the update with the failure message.
+            Script("start.sh", "--seconds 1 --truncated");
+            try
+            {
+                update = new Update();
+                var messages = Ui.Run(() =>
+                {
+                    update.Execution(true);
+                    Ui.WaitFor(() => !update.Flag_Setup);
+                }, answer: text => DialogResult.OK);
+                Assert.Equal(new[] { string.Format(Resources.Msg_Update_Not_Latest, "V1.01"), Resources.Msg_Update_Fail }, messages);
+            }
+            finally
+            {
+                Script("stop.sh", "");
+            }
+
             // Stopped, the host names are gone again.
             Assert.Equal(new[] { Resources.Msg_Update_Not_Connect }, Ui.Run(() => new Update().Execution(true)));
         }

@@ -106,8 +106,8 @@ namespace CommonTools
                 {
                     // For example, "C:\dir\data.csv" becomes "C:\dir\data(1).csv", including when
                     // the brackets hold a non-number.
-                    newFileName = System.IO.Path.GetDirectoryName(oldFileName) + "\\" +
-                        System.IO.Path.GetFileNameWithoutExtension(oldFileName) + "(" + 1.ToString() + ")" + extname;
+                    newFileName = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(oldFileName),
+                        System.IO.Path.GetFileNameWithoutExtension(oldFileName) + "(" + 1.ToString() + ")" + extname);
                 }
             }
 

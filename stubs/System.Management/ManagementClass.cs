@@ -7,7 +7,7 @@ using System.IO;
 
 namespace System.Management
 {
-    public class ManagementClass
+    public class ManagementClass : IDisposable
     {
         private readonly string className;
 
@@ -48,6 +48,9 @@ namespace System.Management
             }
             return new ManagementObjectCollection(list);
         }
+
+        // Holds nothing to release; the program disposes it as it would WMI's.
+        public void Dispose() { }
     }
 
     public class ManagementObject
@@ -61,7 +64,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> objects;
 
@@ -79,6 +82,8 @@ namespace System.Management
         {
             return GetEnumerator();
         }
+
+        public void Dispose() { }
 
         public class ManagementObjectEnumerator : IEnumerator
         {

@@ -11,6 +11,8 @@ p = argparse.ArgumentParser()
 p.add_argument("--version", default="V1.01", help="version offered, BRILAVEL form (the program is V1.00)")
 p.add_argument("--seconds", type=float, default=10, help="time the zip download takes")
 p.add_argument("--filler-kb", type=int, default=512, help="size of the filler file in the zip")
+p.add_argument("--fail-version", action="store_true", help="the version request answers 500")
+p.add_argument("--truncated", action="store_true", help="the zip sent is cut to its first half")
 p.add_argument("--exe", required=True, help="installer stand-in put in the zip")
 p.add_argument("--cert", required=True)
 p.add_argument("--key", required=True)
@@ -23,6 +25,8 @@ with zipfile.ZipFile(buf, "w") as z:
     z.write(a.exe, os.path.basename(a.exe))
     z.writestr("filler.bin", os.urandom(a.filler_kb * 1024))  # random: stays its size in the zip
 ZIP = buf.getvalue()
+if a.truncated:
+    ZIP = ZIP[:len(ZIP) // 2]
 CHUNK = 8192
 
 
@@ -40,6 +44,8 @@ class Handler(http.server.BaseHTTPRequestHandler):
         path = self.path.split("?")[0]
         if path == "/app/":
             self.wfile.write(self.send(200, "text/html", b"<html>update server stand-in</html>"))
+        elif path == "/api/items/latest_version" and a.fail_version:
+            self.wfile.write(self.send(500, "text/plain", b"server error"))
         elif path == "/api/items/latest_version":
             body = '{"result":"OK","version":"%s","code":"200","reason":""}' % a.version
             self.wfile.write(self.send(200, "application/json", body.encode()))
