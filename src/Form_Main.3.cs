@@ -241,64 +241,66 @@ namespace RM3546Application
         {
             try
             {
-                StringFormat sf = new StringFormat();
-                sf.Alignment = align;
-                sf.LineAlignment = StringAlignment.Center;
-                int width = 0;
-                int temp = 0;
-                // The rectangle of the first column is the anchor; its width is kept and the
-                // widths of the other merged columns are added to it.
-                Rectangle r1 = dgv.GetCellDisplayRectangle(startColumn, -1, false);
-                for (int i = startColumn; i < startColumn + mergeNum; i++)
+                using (StringFormat sf = new StringFormat())
                 {
-                    // Each merged column's own header text is moved to the bottom so it sits below
-                    // the merged caption drawn in the top half.
-                    dgv.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.BottomCenter;
-                    if (startColumn != i)
+                    sf.Alignment = align;
+                    sf.LineAlignment = StringAlignment.Center;
+                    int width = 0;
+                    int temp = 0;
+                    // The rectangle of the first column is the anchor; its width is kept and the
+                    // widths of the other merged columns are added to it.
+                    Rectangle r1 = dgv.GetCellDisplayRectangle(startColumn, -1, false);
+                    for (int i = startColumn; i < startColumn + mergeNum; i++)
                     {
-                        temp += 1;
-                        // The drawing runs once, when the loop reaches the last merged column.
-                        if (mergeNum == temp + 1)
+                        // Each merged column's own header text is moved to the bottom so it sits below
+                        // the merged caption drawn in the top half.
+                        dgv.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.BottomCenter;
+                        if (startColumn != i)
                         {
-                            for (int j = startColumn; j < startColumn + mergeNum; j++)
+                            temp += 1;
+                            // The drawing runs once, when the loop reaches the last merged column.
+                            if (mergeNum == temp + 1)
                             {
-                                // An all-zero rectangle means the start column is not on screen,
-                                // so position and height are taken from the next column's
-                                // rectangle.
-                                if (r1.Width == 0 && r1.X == 0 && r1.Y == 0)
+                                for (int j = startColumn; j < startColumn + mergeNum; j++)
                                 {
-                                    r1.Height = dgv.GetCellDisplayRectangle(j + 1, -1, false).Height;
-                                    r1.X = dgv.GetCellDisplayRectangle(j + 1, -1, false).X;
-                                    r1.Y = dgv.GetCellDisplayRectangle(j + 1, -1, false).Y;
+                                    // An all-zero rectangle means the start column is not on screen,
+                                    // so position and height are taken from the next column's
+                                    // rectangle.
+                                    if (r1.Width == 0 && r1.X == 0 && r1.Y == 0)
+                                    {
+                                        r1.Height = dgv.GetCellDisplayRectangle(j + 1, -1, false).Height;
+                                        r1.X = dgv.GetCellDisplayRectangle(j + 1, -1, false).X;
+                                        r1.Y = dgv.GetCellDisplayRectangle(j + 1, -1, false).Y;
+                                    }
+                                    else
+                                    {
+                                        if (j != startColumn)
+                                            width += dgv.GetCellDisplayRectangle(j, -1, false).Width;
+                                    }
                                 }
-                                else
-                                {
-                                    if (j != startColumn)
-                                        width += dgv.GetCellDisplayRectangle(j, -1, false).Width;
-                                }
+                                // Widths of the merged columns after the first are added; for example
+                                // with columns 60 and 70 wide the caption spans 60 + 70 - 1 = 129.
+                                r1.Width += width - 1;
+                                // The caption covers only the top half of the header, for example 19
+                                // for a 40-high header.
+                                r1.Height = dgv.ColumnHeadersHeight / 2 - 1;
+                                r1.X = r1.X;
+                                r1.Y += 1;
+                                using (Pen pen = new Pen(dgv.GridColor)) e.Graphics.DrawRectangle(pen, r1);
+                                using (SolidBrush brush = new SolidBrush(dgv.ColumnHeadersDefaultCellStyle.SelectionForeColor)) e.Graphics.FillRectangle(brush, r1);
+                                using (SolidBrush brush = new SolidBrush(dgv.ColumnHeadersDefaultCellStyle.ForeColor)) e.Graphics.DrawString(headerStr, dgv.ColumnHeadersDefaultCellStyle.Font, brush, r1, sf);
                             }
-                            // Widths of the merged columns after the first are added; for example
-                            // with columns 60 and 70 wide the caption spans 60 + 70 - 1 = 129.
-                            r1.Width += width - 1;
-                            // The caption covers only the top half of the header, for example 19
-                            // for a 40-high header.
-                            r1.Height = dgv.ColumnHeadersHeight / 2 - 1;
-                            r1.X = r1.X;
-                            r1.Y += 1;
-                            e.Graphics.DrawRectangle(new Pen(dgv.GridColor), r1);
-                            e.Graphics.FillRectangle(new SolidBrush(dgv.ColumnHeadersDefaultCellStyle.SelectionForeColor), r1);
-                            e.Graphics.DrawString(headerStr, dgv.ColumnHeadersDefaultCellStyle.Font, new SolidBrush(dgv.ColumnHeadersDefaultCellStyle.ForeColor), r1, sf);
                         }
-                    }
-                    else
-                    {
-                        temp = 0;
+                        else
+                        {
+                            temp = 0;
+                        }
                     }
                 }
             }
             catch (Exception except)
             {
-                MessageBox.Show(new Form { TopMost = true }, except.Message);
+                using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, except.Message);
             }
         }
 
@@ -315,65 +317,67 @@ namespace RM3546Application
         {
             try
             {
-                StringFormat sf = new StringFormat();
-                sf.Alignment = align;
-                sf.LineAlignment = StringAlignment.Center;
-                // The rectangle is always taken from TCR_Dgv_Result, not from dgv, so this only
-                // lines up when dgv is that grid.
-                Rectangle r1 = TCR_Dgv_Result.GetCellDisplayRectangle(columnindex, rowindex, false);
-                // A zero height means the cell is scrolled out of view, so nothing is drawn.
-                if (r1.Height == 0)
-                    return;
-                bool selected_flag = dgv.Rows[rowindex].Selected ? true : false;
-                dgv.Rows[rowindex].Cells[columnindex].Style.Alignment = DataGridViewContentAlignment.BottomCenter;
-                Color temp_color = dgv.Rows[rowindex].Cells[columnindex].Style.SelectionForeColor;
-                if (selected_flag)   // If cells are selected
+                using (StringFormat sf = new StringFormat())
                 {
-                    temp_color = SystemColors.Highlight;
-                }
-                else
-                {
-                    // Column 5 is coloured by result: green for STR_PASS, red for anything else,
-                    // unless the row is selected.
-                    if (columnindex == 5)    // Result1
+                    sf.Alignment = align;
+                    sf.LineAlignment = StringAlignment.Center;
+                    // The rectangle is always taken from TCR_Dgv_Result, not from dgv, so this only
+                    // lines up when dgv is that grid.
+                    Rectangle r1 = TCR_Dgv_Result.GetCellDisplayRectangle(columnindex, rowindex, false);
+                    // A zero height means the cell is scrolled out of view, so nothing is drawn.
+                    if (r1.Height == 0)
+                        return;
+                    bool selected_flag = dgv.Rows[rowindex].Selected ? true : false;
+                    dgv.Rows[rowindex].Cells[columnindex].Style.Alignment = DataGridViewContentAlignment.BottomCenter;
+                    Color temp_color = dgv.Rows[rowindex].Cells[columnindex].Style.SelectionForeColor;
+                    if (selected_flag)   // If cells are selected
                     {
-                        if (cellStr == STR_PASS) // PASS
+                        temp_color = SystemColors.Highlight;
+                    }
+                    else
+                    {
+                        // Column 5 is coloured by result: green for STR_PASS, red for anything else,
+                        // unless the row is selected.
+                        if (columnindex == 5)    // Result1
                         {
-                            temp_color = Color.LightGreen;
-                        }
-                        else
-                        {
-                            temp_color = Color.Red;
+                            if (cellStr == STR_PASS) // PASS
+                            {
+                                temp_color = Color.LightGreen;
+                            }
+                            else
+                            {
+                                temp_color = Color.Red;
+                            }
                         }
                     }
-                }
 
-                // The text is drawn in the top half of the cell; the cell's own value is pushed to
-                // the bottom to leave that space.
-                r1.Height = r1.Height / 2;
-                // The border is moved out by one pixel so it lies on the grid lines, then the fill
-                // is shrunk to stay inside it.
-                r1.X -= 1;
-                r1.Y -= 1;
-                e.Graphics.DrawRectangle(new Pen(dgv.GridColor), r1);
-                r1.X += 1;
-                r1.Y += 1;
-                r1.Width -= 1;
-                r1.Height -= 1;
-                e.Graphics.FillRectangle(new SolidBrush(temp_color), r1);
-                // A cell without its own font falls back to the grid's default font.
-                if (dgv.Rows[rowindex].Cells[columnindex].Style.Font == null)
-                {
-                    e.Graphics.DrawString(cellStr, dgv.DefaultCellStyle.Font, new SolidBrush(dgv.ColumnHeadersDefaultCellStyle.ForeColor), r1, sf);
-                }
-                else
-                {
-                    e.Graphics.DrawString(cellStr, dgv.Rows[rowindex].Cells[columnindex].Style.Font, new SolidBrush(dgv.ColumnHeadersDefaultCellStyle.ForeColor), r1, sf);
+                    // The text is drawn in the top half of the cell; the cell's own value is pushed to
+                    // the bottom to leave that space.
+                    r1.Height = r1.Height / 2;
+                    // The border is moved out by one pixel so it lies on the grid lines, then the fill
+                    // is shrunk to stay inside it.
+                    r1.X -= 1;
+                    r1.Y -= 1;
+                    using (Pen pen = new Pen(dgv.GridColor)) e.Graphics.DrawRectangle(pen, r1);
+                    r1.X += 1;
+                    r1.Y += 1;
+                    r1.Width -= 1;
+                    r1.Height -= 1;
+                    using (SolidBrush brush = new SolidBrush(temp_color)) e.Graphics.FillRectangle(brush, r1);
+                    // A cell without its own font falls back to the grid's default font.
+                    if (dgv.Rows[rowindex].Cells[columnindex].Style.Font == null)
+                    {
+                        using (SolidBrush brush = new SolidBrush(dgv.ColumnHeadersDefaultCellStyle.ForeColor)) e.Graphics.DrawString(cellStr, dgv.DefaultCellStyle.Font, brush, r1, sf);
+                    }
+                    else
+                    {
+                        using (SolidBrush brush = new SolidBrush(dgv.ColumnHeadersDefaultCellStyle.ForeColor)) e.Graphics.DrawString(cellStr, dgv.Rows[rowindex].Cells[columnindex].Style.Font, brush, r1, sf);
+                    }
                 }
             }
             catch (Exception except)
             {
-                MessageBox.Show(new Form { TopMost = true }, except.Message);
+                using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, except.Message);
             }
         }
 
@@ -387,21 +391,24 @@ namespace RM3546Application
         {
             try
             {
-                Rectangle r1 = dgv.GetCellDisplayRectangle(column, -1, false);
-                // Draw the boldface border line
-                e.Graphics.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Black, 2f), r1.X + r1.Width - 1, r1.Y, r1.X + r1.Width - 1, r1.Y + r1.Height);
-                if (dgv.Rows.Count == 0)
-                    return;
-                for (int i = 0; i < dgv.Rows.Count; i++)
+                using (Pen pen = new Pen(Color.Black, 2f))
                 {
-                    // The line is drawn for every row; rows off screen give an empty rectangle.
-                    r1 = dgv.GetCellDisplayRectangle(column, i, false);
-                    e.Graphics.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Black, 2f), r1.X + r1.Width - 1, r1.Y, r1.X + r1.Width - 1, r1.Y + r1.Height);
+                    Rectangle r1 = dgv.GetCellDisplayRectangle(column, -1, false);
+                    // Draw the boldface border line
+                    e.Graphics.DrawLine(pen, r1.X + r1.Width - 1, r1.Y, r1.X + r1.Width - 1, r1.Y + r1.Height);
+                    if (dgv.Rows.Count == 0)
+                        return;
+                    for (int i = 0; i < dgv.Rows.Count; i++)
+                    {
+                        // The line is drawn for every row; rows off screen give an empty rectangle.
+                        r1 = dgv.GetCellDisplayRectangle(column, i, false);
+                        e.Graphics.DrawLine(pen, r1.X + r1.Width - 1, r1.Y, r1.X + r1.Width - 1, r1.Y + r1.Height);
+                    }
                 }
             }
             catch (Exception except)
             {
-                MessageBox.Show(new Form { TopMost = true }, except.Message);
+                using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, except.Message);
             }
         }
         #endregion
@@ -467,65 +474,67 @@ namespace RM3546Application
         /// <returns></returns>
         private bool Chart_Image_Save(int mode, bool welded)
         {
-            SaveFileDialog save_dialog = new SaveFileDialog();
-            // The file name defaults to the current time, for example "240115_093000".
-            save_dialog.InitialDirectory = @"C:/";
-            save_dialog.Title = Properties.Resources.Format_Save_Saveas;
-            save_dialog.Filter = Properties.Resources.Format_Save_Filter_PNG;
-            save_dialog.DefaultExt = "png";
-            save_dialog.FileName = DateTime.Now.ToString("yyMMdd_HHmmss");
-            save_dialog.AddExtension = true;
-            if (save_dialog.ShowDialog() != DialogResult.OK)
-                return false;
-            // Only the PNG extension is accepted, because the image is always saved in PNG format.
-            if (!save_dialog.FileName.ToLower().EndsWith(".png"))
+            using (SaveFileDialog save_dialog = new SaveFileDialog())
             {
-                MessageBox.Show(new Form { TopMost = true }, Properties.Resources.Msg_Save_Invalid + "\r\n" + Properties.Resources.Msg_Save_Invalid_PNG);
-                return false;
-            }
-            System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
-            try
-            {
-                switch (mode)
+                // The file name defaults to the current time, for example "240115_093000".
+                save_dialog.InitialDirectory = @"C:/";
+                save_dialog.Title = Properties.Resources.Format_Save_Saveas;
+                save_dialog.Filter = Properties.Resources.Format_Save_Filter_PNG;
+                save_dialog.DefaultExt = "png";
+                save_dialog.FileName = DateTime.Now.ToString("yyMMdd_HHmmss");
+                save_dialog.AddExtension = true;
+                if (save_dialog.ShowDialog() != DialogResult.OK)
+                    return false;
+                // Only the PNG extension is accepted, because the image is always saved in PNG format.
+                if (!save_dialog.FileName.ToLower().EndsWith(".png"))
                 {
-                    case 1:
-                        // For mode 1, true saves the welded chart and false the temperature chart;
-                        // for mode 2, true saves the measurement chart.
-                        if (welded)
-                        {
-                            TCR_Chart_Welded.SaveImage(save_dialog.FileName, ChartImageFormat.Png);
-                        }
-                        else
-                        {
-                            TCR_Chart_Temperature.SaveImage(save_dialog.FileName, ChartImageFormat.Png);
-                        }
-                        break;
-                    case 2:
-                        if (welded)
-                        {
-                            ATC_Chart_Measure.SaveImage(save_dialog.FileName, ChartImageFormat.Png);
-                        }
-                        else
-                        {
-                            ATC_Chart_Temperature.SaveImage(save_dialog.FileName, ChartImageFormat.Png);
-                        }
-                        break;
+                    using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, Properties.Resources.Msg_Save_Invalid + "\r\n" + Properties.Resources.Msg_Save_Invalid_PNG);
+                    return false;
                 }
-            }
-            catch (Exception except)
-            {
-                // Both the exception text and the generic failure message are shown, and the
-                // method reports false.
-                MessageBox.Show(new Form { TopMost = true }, except.Message);
-                MessageBox.Show(new Form { TopMost = true }, Properties.Resources.Msg_Save_Fail);
-                return false;
-            }
-            finally
-            {
-                System.Windows.Forms.Cursor.Current = Cursors.Default;
-            }
+                System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
+                try
+                {
+                    switch (mode)
+                    {
+                        case 1:
+                            // For mode 1, true saves the welded chart and false the temperature chart;
+                            // for mode 2, true saves the measurement chart.
+                            if (welded)
+                            {
+                                TCR_Chart_Welded.SaveImage(save_dialog.FileName, ChartImageFormat.Png);
+                            }
+                            else
+                            {
+                                TCR_Chart_Temperature.SaveImage(save_dialog.FileName, ChartImageFormat.Png);
+                            }
+                            break;
+                        case 2:
+                            if (welded)
+                            {
+                                ATC_Chart_Measure.SaveImage(save_dialog.FileName, ChartImageFormat.Png);
+                            }
+                            else
+                            {
+                                ATC_Chart_Temperature.SaveImage(save_dialog.FileName, ChartImageFormat.Png);
+                            }
+                            break;
+                    }
+                }
+                catch (Exception except)
+                {
+                    // Both the exception text and the generic failure message are shown, and the
+                    // method reports false.
+                    using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, except.Message);
+                    using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, Properties.Resources.Msg_Save_Fail);
+                    return false;
+                }
+                finally
+                {
+                    System.Windows.Forms.Cursor.Current = Cursors.Default;
+                }
 
-            return true;
+                return true;
+            }
         }
 
         /// <summary>

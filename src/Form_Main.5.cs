@@ -371,11 +371,11 @@ namespace RM3546Application
             {
                 // The control is in milliseconds and the instrument takes seconds, e.g. 150
                 // becomes 0.15.
-                comm.SendMsg(":TRIG:DEL " + ((Double)Setting_Num_MUX2_DELAY_VALUE.Value * 1E-3).ToString());
+                comm.SendMsg(":TRIG:DEL " + ((Double)Setting_Num_MUX2_DELAY_VALUE.Value * 1E-3).ToString(System.Globalization.CultureInfo.InvariantCulture));
             }
             else
             {
-                comm.SendMsg(":TRIG:DEL " + ((Double)Setting_Num_DELAY_VALUE.Value * 1E-3).ToString());
+                comm.SendMsg(":TRIG:DEL " + ((Double)Setting_Num_DELAY_VALUE.Value * 1E-3).ToString(System.Globalization.CultureInfo.InvariantCulture));
             }
 
             // update Load_Channel_Setting
@@ -1190,8 +1190,10 @@ namespace RM3546Application
 
                 comm.SendQueryMsg(":TRIG:DEL?", 3000, false);
                 // The instrument reports delay in seconds; this converts to milliseconds, e.g.
-                // "0.015" becomes 15.0 ms.
-                delayMsec_PresetResistance = Double.Parse(comm.RcvMsg) * 1000.0d;
+                // "0.015" becomes 15.0 ms. A reply that is not a number (a timeout) counts as no
+                // delay, so the settings below are still restored.
+                Double.TryParse(comm.RcvMsg, out delayMsec_PresetResistance);
+                delayMsec_PresetResistance *= 1000.0d;
             }
 
             // Check Trigger state. (Hold or External or Internal)

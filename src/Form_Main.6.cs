@@ -196,7 +196,7 @@ namespace RM3546Application
             if (Loading_flg) return;
 
             // Delay value
-            comm.SendMsg(":ATC:DEL " + ((double)Setting_Num_ATC_DELAY_VALUE.Value * 0.001).ToString());
+            comm.SendMsg(":ATC:DEL " + ((double)Setting_Num_ATC_DELAY_VALUE.Value * 0.001).ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             // Reload
             Load_Channel_Setting(Setting_Selected_CH, true);

@@ -170,6 +170,7 @@ namespace RM3546Application
             p1 = new Point(0, Setting_Gbx_ATCSET.Height - 2);
             p2 = new Point(Setting_Gbx_ATCSET.Width - 1, Setting_Gbx_ATCSET.Height - 2);
             e.Graphics.DrawLine(pen, p1, p2);
+            pen.Dispose();
         }
 
         /// <summary>
@@ -206,6 +207,7 @@ namespace RM3546Application
             p1 = new Point(Setting_Lab_CH.Location.X, Setting_Gbx_MUX2.Location.Y + Setting_Gbx_MUX2.Height + 10);
             p2 = new Point(Setting_Gbx_ATC.Location.X + Setting_Gbx_ATC.Width + 20, Setting_Gbx_MUX2.Location.Y + Setting_Gbx_MUX2.Height + 10);
             e.Graphics.DrawLine(pen, p1, p2);
+            pen.Dispose();
         }
 
         /// <summary>
@@ -322,6 +324,7 @@ namespace RM3546Application
             p1 = new Point(1200, 20);
             p2 = new Point(1200, 550);
             e.Graphics.DrawLine(pen, p1, p2);
+            pen.Dispose();
         }
 
         /// <summary>
@@ -361,6 +364,7 @@ namespace RM3546Application
                 // is not, since the paint event owns it.
                 g.Dispose();
             }
+            pen.Dispose();
         }
 
         /// <summary>
@@ -393,6 +397,7 @@ namespace RM3546Application
                 
                 g.Dispose();
             }
+            pen.Dispose();
         }
     }
 }

@@ -56,6 +56,7 @@ namespace RM3546Application.Tests
             using (var meter = new Meter(5311))
             {
                 meter.Query(":CH 4;:CH:STAT OFF,4;:TERM 2,7,8;:RES:RANG:AUTO ON;:SAMP:RATE SLOW;:CALC:AVER:STAT ON;:CALC:AVER:COUN 5");
+                meter.Query(":CH 6;:CALC:TCON:DELT:PAR 15E+6,23.0,235.0;:CH 7;:CALC:TCON:DELT:PAR 9500,23.0,235.0");
                 Assert.Empty(Ui.Main(meter, w =>
                 {
                     var grid = Ui.Control<DataGridView>(w, "Setting_Dgv");
@@ -77,6 +78,19 @@ namespace RM3546Application.Tests
                     Assert.Equal(5, Ui.Control<NumericUpDown>(w, "Setting_Num_AVERAGE_VALUE").Value);
                     Assert.True(Ui.Control<GroupBox>(w, "Setting_Gbx_MUX").Visible);
                     Assert.False(Ui.Control<GroupBox>(w, "Setting_Gbx_ATC").Visible);
+
+                    // An R1 in ohm above 9000 loads after one in M ohm.
+                    Row(w, 6);
+                    Row(w, 7);
+                    Assert.Equal("ohm", Ui.Control<ComboBox>(w, "Setting_Cbx_DT_R1").Text);
+                    Assert.Equal(9500, Ui.Control<NumericUpDown>(w, "Setting_Num_DT_R1").Value);
+
+                    // A load that fails on a reply it cannot read leaves the change handlers working.
+                    meter.Query(":SYST:HEAD ON");
+                    Assert.ThrowsAny<Exception>(() => Row(w, 9));
+                    meter.Query(":SYST:HEAD OFF");
+                    Pick(w, "Setting_Cbx_MUX2_SPEED", "SLOW");
+                    Assert.Equal("SLOW", Ask(meter, 9, ":SAMP:RATE?"));
                 }));
             }
         }
@@ -193,13 +207,24 @@ namespace RM3546Application.Tests
             using (var meter = new Meter(5314))
             {
                 string r1 = null;
+                bool unreadable = false;
                 var messages = Ui.Main(meter, w =>
                 {
                     Row(w, 5);
                     Ui.Click(w, "Setting_Btn_ATC_R1_Measure_Click");
                     r1 = Cell(w, 5, 11);
+                    // A delay reply that is not a number still puts the channel's settings back.
+                    meter.Query(":CH 5;:TRIG:DEL:AUTO OFF");
+                    unreadable = true;
+                    Ui.Click(w, "Setting_Btn_ATC_R1_Measure_Click");
+                }, answer: text =>
+                {
+                    if (!unreadable) return DialogResult.Yes;
+                    meter.Query(text.StartsWith("CH05") ? ":SYST:HEAD OFF" : ":SYST:HEAD ON");
+                    return text.StartsWith("CH05") ? DialogResult.No : DialogResult.Yes;
                 });
-                Assert.Equal(3, messages.Count);
+                Assert.Equal(5, messages.Count);
+                Assert.StartsWith("CH05 Measured resistance", messages[4]);
                 Assert.StartsWith("Measure R1 with the following settings?", messages[0]);
                 Assert.StartsWith("CH05 Measured resistance", messages[1]);
                 Assert.EndsWith("Write this value as R1?", messages[1]);
