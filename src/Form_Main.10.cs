@@ -160,8 +160,8 @@ namespace RM3546Application
                     File.AppendAllText(saveFileDialog.FileName, "\r\n", Encoding.Default);
 
                     File.AppendAllText(saveFileDialog.FileName, "TERM," + TCR_Dgv_Measure.Rows[grid].Cells[1].Value.ToString(), Encoding.Default);
-                    // Three commas here instead of five, so the TERM keys land in different
-                    // columns from the rows below; changing this moves the temperature TERM value.
+                    // Three commas, not five: a TERM value ("UNIT1, 01, 02") fills three cells, so
+                    // the next TERM key lands in the same column as the keys of the rows below.
                     File.AppendAllText(saveFileDialog.FileName, ",,,", Encoding.Default);
                     File.AppendAllText(saveFileDialog.FileName, "TERM," + TCR_Dgv_Measure.Rows[grid].Cells[7].Value.ToString(), Encoding.Default);
 
@@ -446,6 +446,7 @@ namespace RM3546Application
             start_point = new Point(10, 375);
             end_point = new Point(355, 375);
             e.Graphics.DrawLine(pen, start_point, end_point);
+            pen.Dispose();
         }
         private void TCR_Lab_Dispersion_MouseMove(object sender, MouseEventArgs e)
         {
@@ -594,6 +595,7 @@ namespace RM3546Application
             start_point = new Point(TCR_Lab_MeasData.Location.X, TCR_Chart_Temperature.Location.Y + TCR_Chart_Temperature.Height + 10);
             end_point = new Point(TCR_Chart_Welded.Location.X + TCR_Chart_Welded.Width + 20, TCR_Chart_Temperature.Location.Y + TCR_Chart_Temperature.Height + 10);
             e.Graphics.DrawLine(pen, start_point, end_point);
+            pen.Dispose();
         }
         private void TCR_Btn_Thermistor_Click(object sender, EventArgs e)
         {

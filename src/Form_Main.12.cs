@@ -70,6 +70,8 @@ namespace RM3546Application
                 pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
                 //ハイライト表示（縦棒）
                 grap.DrawLine(pen, highlightX, highlightYTop, highlightX, highlightYBottom);
+                pen.Dispose();
+                grap.Dispose();
 
                 // ポイントデータラベルが表示されている場合は
                 // 以下の処理を回避することで、表示の高速化を図る
@@ -185,6 +187,8 @@ namespace RM3546Application
                 pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
                 //ハイライト表示（縦棒）
                 grap.DrawLine(pen, highlightX, highlightYTop, highlightX, highlightYBottom);
+                pen.Dispose();
+                grap.Dispose();
 
                 // ポイントデータラベルが表示されている場合は
                 // 以下の処理を回避することで、表示の高速化を図る
@@ -195,7 +199,7 @@ namespace RM3546Application
                 }
 
                 // データ表示倍率
-                double chart_magni = Get_Chart_Y_Magnification(2, true);
+                double chart_magni = Get_Chart_Y_Magnification(2, false);
 
                 // ツールチップ表示の項目設定
                 ATC_toolTip.ToolTipTitle = "No." + (find_point_index + 1).ToString();
@@ -302,7 +306,7 @@ namespace RM3546Application
             {
                 // A temporary TopMost owner keeps the message above other windows during
                 // measurement.
-                MessageBox.Show(new Form() { TopMost = true }, e.Message);
+                using (Form owner = new Form() { TopMost = true }) MessageBox.Show(owner, e.Message);
                 Abort_flg = true;
                 return false;
             }
@@ -694,6 +698,7 @@ namespace RM3546Application
             point1 = new Point(10, 205);
             point2 = new Point(355, 205);
             e.Graphics.DrawLine(p1, point1, point2);
+            p1.Dispose();
         }
 
 

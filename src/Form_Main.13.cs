@@ -53,6 +53,7 @@ namespace RM3546Application
                 ed = new Point(ATC_Chart_Measure.Location.X + ATC_Chart_Measure.Width + 20, ATC_Chart_Measure.Location.Y + ATC_Chart_Measure.Height + 10);
                 e.Graphics.DrawLine(p, st, ed);
             }
+            p.Dispose();
         }
 
         private void ATC_Num_Timer_ValueChanged(object sender, EventArgs e)
@@ -88,6 +89,7 @@ namespace RM3546Application
                 Form f = new Form();
                 f.TopMost = true;
                 MessageBox.Show(f, Properties.Resources.Msg_Fail_Exit_1 + "\r\n" + Properties.Resources.Msg_Fail_Exit_2);
+                f.Dispose();
                 e.Cancel = true;
             }
             // Runs on every close attempt, including one cancelled above because a measurement is
@@ -302,7 +304,7 @@ namespace RM3546Application
                 this.Setting_Dgv.Height = 200;
             }
 
-            this.Setting_Lab_CH.Location = new Point(this.Setting_Lab_CH.Location.X, this.Setting_Dgv.Location.Y + this.Setting_Dgv.Height + COLUMN_SETTING_ATC_AVERAGE);
+            this.Setting_Lab_CH.Location = new Point(this.Setting_Lab_CH.Location.X, this.Setting_Dgv.Location.Y + this.Setting_Dgv.Height + 15);
             this.Setting_Gbx_Save.Location = new Point(this.Setting_Gbx_Save.Location.X, this.Setting_Lab_CH.Location.Y);
             this.Setting_Gbx_Load.Location = new Point(this.Setting_Gbx_Load.Location.X, this.Setting_Lab_CH.Location.Y);
             this.Setting_Gbx_ATCSET.Location = new Point(this.Setting_Gbx_ATCSET.Location.X, this.Setting_Lab_CH.Location.Y + MIN_SETTING_GBX_DETAIL_SIZE_Y);

@@ -474,7 +474,7 @@ namespace RM3546Application
 			series3.Color = System.Drawing.Color.Orange;
 			series3.IsVisibleInLegend = false;
 			series3.Legend = "Legend1";
-			series3.MarkerSize = COLUMN_SETTING_ATC_AVERAGE;
+			series3.MarkerSize = 15;
 			series3.MarkerStyle = System.Windows.Forms.DataVisualization.Charting.MarkerStyle.Star10;
 			series3.Name = "Abnormal";
 			this.ATC_Chart_Temperature.Series.Add(series1);
@@ -545,7 +545,7 @@ namespace RM3546Application
 			series7.Color = System.Drawing.Color.Orange;
 			series7.IsVisibleInLegend = false;
 			series7.Legend = "Legend1";
-			series7.MarkerSize = COLUMN_SETTING_ATC_AVERAGE;
+			series7.MarkerSize = 15;
 			series7.MarkerStyle = System.Windows.Forms.DataVisualization.Charting.MarkerStyle.Star10;
 			series7.Name = "Abnormal";
 			this.ATC_Chart_Measure.Series.Add(series4);

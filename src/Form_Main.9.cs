@@ -65,7 +65,7 @@ namespace RM3546Application
                 // A timeout, over-range or abnormal reading from Get_Measurement_Value_TCR ends up
                 // here. The message is shown on a topmost owner so it is not hidden behind the
                 // main window, and the run is aborted.
-                MessageBox.Show(new Form() { TopMost = true }, e.Message);
+                using (Form owner = new Form() { TopMost = true }) MessageBox.Show(owner, e.Message);
                 Abort_flg = true;
                 return false;
             }
@@ -275,19 +275,18 @@ namespace RM3546Application
             }
             else
             {
-                // Same post-reading range update for the temporary and welded parts. The
-                // auto-delay check uses the WELDING flag, while the doubling uses this part's own
-                // AOVC flag.
+                // Same post-reading range update for the temporary and welded parts, each with
+                // its own auto-delay and AOVC flags, as Switch_Setting set them for the reading.
                 if (channelParameter.range[ch, measMode] == "AUTO")
                 {
                     comm.SendQueryMsg(":RES:RANG?", 3000L, false);
-                    if (channelParameter.flg_delay_auto[ch, (int)GlobalData.MeasurePart.WELDING])
+                    if (channelParameter.flg_delay_auto[ch, measMode])
                     {
                         channelParameter.delay_time[ch, measMode, order]
                             = Get_Preset_Delay(
                                 comm.RcvMsg,
                                 channelParameter.flg_meascurr_high[ch],
-                                channelParameter.flg_aovc[ch, (int)GlobalData.MeasurePart.WELDING],
+                                channelParameter.flg_aovc[ch, measMode],
                                 channelParameter.flg_100M_prec[ch]);
 
                         if (channelParameter.flg_aovc[ch, measMode])
@@ -354,20 +353,20 @@ namespace RM3546Application
             // The start time is estimated by going back from the end time by the averaged delays,
             // the waits and the integration times. For example, with an end time of 10000 ms, 1
             // average, a 100 ms delay, a 400 ms wait and a 20 ms integration time, the start is
-            // 10000 - 0 * 500 - 20 = 9980 ms.
+            // 10000 - 0.5 * 500 - 20 = 9730 ms.
             tempMeas.start_time_ms[ch, num, 0]
                 = tempMeas.end_time_ms[ch, num, 0]
-                - (long)((double)(temp_avg_num - 0.5)) * (long)(channelParameter.real_delay_time[ch, (int)GlobalData.MeasurePart.TEMPORARY, 0] + channelParameter.wait_time[ch, (int)GlobalData.MeasurePart.TEMPORARY, 0])
+                - (long)((temp_avg_num - 0.5) * (channelParameter.real_delay_time[ch, (int)GlobalData.MeasurePart.TEMPORARY, 0] + channelParameter.wait_time[ch, (int)GlobalData.MeasurePart.TEMPORARY, 0]))
                 - temp_avg_num * (long)(channelParameter.integral_time[ch, (int)GlobalData.MeasurePart.TEMPORARY, 0]);
             weldingMeas.start_time_ms[ch, num, 0]
                 = weldingMeas.end_time_ms[ch, num, 0]
-                - (long)((double)(weld_avg_num - 0.5)) * (long)(channelParameter.real_delay_time[ch, (int)GlobalData.MeasurePart.WELDING, 0] + channelParameter.wait_time[ch, (int)GlobalData.MeasurePart.WELDING, 0])
+                - (long)((weld_avg_num - 0.5) * (channelParameter.real_delay_time[ch, (int)GlobalData.MeasurePart.WELDING, 0] + channelParameter.wait_time[ch, (int)GlobalData.MeasurePart.WELDING, 0]))
                 - weld_avg_num * (long)(channelParameter.integral_time[ch, (int)GlobalData.MeasurePart.WELDING, 0]);
             // Index 0 of the part dimension is the one filled from the ":ATC" queries in
             // Get_Parameter_TCR, the same as TEMPORARY in the lines above.
             tempMeas.start_time_ms[ch, num, 1]
                 = tempMeas.end_time_ms[ch, num, 1]
-                - (long)((double)(temp_avg_num - 0.5)) * (long)(channelParameter.real_delay_time[ch, 0, 1] + channelParameter.wait_time[ch, 0, 1])
+                - (long)((temp_avg_num - 0.5) * (channelParameter.real_delay_time[ch, 0, 1] + channelParameter.wait_time[ch, 0, 1]))
                 - temp_avg_num * (long)(channelParameter.integral_time[ch, 0, 1]);
 
             tempMeas.start_time_s[ch, num, 0] = tempMeas.start_time_ms[ch, num, 0] * 0.001;
@@ -445,7 +444,7 @@ namespace RM3546Application
                 calcResult.corrected_resistance[ch, i] = weldingMeas.mdata[ch, i, 0] / (1.0 + calcResult.coefficient[ch] * (calcResult.temperature_welding[ch, i] - preParameter.init_temp_welding[ch]));
                 if (calcResult.corrected_resistance[ch, i] < 0.0)
                 {
-                    MessageBox.Show(new Form() { TopMost = true }, Properties.Resources.Msg_Fail_Correction_1 + "\r\n" + Properties.Resources.Msg_Fail_Correction_2);
+                    using (Form owner = new Form() { TopMost = true }) MessageBox.Show(owner, Properties.Resources.Msg_Fail_Correction_1 + "\r\n" + Properties.Resources.Msg_Fail_Correction_2);
                     return false;
                 }
             }
@@ -519,18 +518,18 @@ namespace RM3546Application
             #region Obtain start time
             tempMeas.start_time_ms[ch, num, 0]
                 = tempMeas.end_time_ms[ch, num, 0]
-                - (long)((double)(temp_avg_num - 0.5)) * (long)(channelParameter.real_delay_time[ch, (int)GlobalData.MeasurePart.TEMPORARY, 0] + channelParameter.wait_time[ch, (int)GlobalData.MeasurePart.TEMPORARY, 0])
+                - (long)((temp_avg_num - 0.5) * (channelParameter.real_delay_time[ch, (int)GlobalData.MeasurePart.TEMPORARY, 0] + channelParameter.wait_time[ch, (int)GlobalData.MeasurePart.TEMPORARY, 0]))
                 - temp_avg_num * (long)(channelParameter.integral_time[ch, (int)GlobalData.MeasurePart.TEMPORARY, 0]);
             weldingMeas.start_time_ms[ch, num, 0]
                 = weldingMeas.end_time_ms[ch, num, 0]
-                - (long)((double)(weld_avg_num - 0.5)) * (long)(channelParameter.real_delay_time[ch, (int)GlobalData.MeasurePart.WELDING, 0] + channelParameter.wait_time[ch, (int)GlobalData.MeasurePart.WELDING, 0])
+                - (long)((weld_avg_num - 0.5) * (channelParameter.real_delay_time[ch, (int)GlobalData.MeasurePart.WELDING, 0] + channelParameter.wait_time[ch, (int)GlobalData.MeasurePart.WELDING, 0]))
                 - weld_avg_num * (long)(channelParameter.integral_time[ch, (int)GlobalData.MeasurePart.WELDING, 0]);
             // The four thermistor slots match the measuring order: 0 and 1 around the temporary
             // part, 2 and 3 around the welded part.
             for (i = 0; i < 4; i++) { 
                 thermistorMeas.start_time_ms[ch, num, i] 
                     = thermistorMeas.end_time_ms[ch, num, i] 
-                      - (long)((double)(thermistor_avg_num - 0.5)) * (long)(thermistorParameter.real_delay_time[ch, i] + thermistorParameter.wait_time[ch, i])
+                      - (long)((thermistor_avg_num - 0.5) * (thermistorParameter.real_delay_time[ch, i] + thermistorParameter.wait_time[ch, i]))
                       - thermistor_avg_num * (long)(thermistorParameter.integral_time[ch, i]); 
             }
 
@@ -636,7 +635,7 @@ namespace RM3546Application
                 calcThermistorResult.corrected_resistance_temp[ch, i] = tempMeas.mdata[ch, i, 0] / (1.0 + calcThermistorResult.coefficient_temp[ch] * (calcThermistorResult.temperature_temp[ch, i] - preParameter.init_temp_temp[ch]));
                 if (calcThermistorResult.corrected_resistance_temp[ch, i] < 0.0)
                 {
-                    MessageBox.Show(new Form() { TopMost = true }, Properties.Resources.Msg_Fail_Correction_1 + "\r\n" + Properties.Resources.Msg_Fail_Correction_2);
+                    using (Form owner = new Form() { TopMost = true }) MessageBox.Show(owner, Properties.Resources.Msg_Fail_Correction_1 + "\r\n" + Properties.Resources.Msg_Fail_Correction_2);
                     return false;
                 }
             }
@@ -646,7 +645,7 @@ namespace RM3546Application
                 calcThermistorResult.corrected_resistance_welding[ch, i] = weldingMeas.mdata[ch, i, 0] / (1.0 + calcThermistorResult.coefficient_welding[ch] * (calcThermistorResult.temperature_welding[ch, i] - preParameter.init_temp_welding[ch]));
                 if (calcThermistorResult.corrected_resistance_welding[ch, i] < 0.0)
                 {
-                    MessageBox.Show(new Form() { TopMost = true }, Properties.Resources.Msg_Fail_Correction_1 + "\r\n" + Properties.Resources.Msg_Fail_Correction_2);
+                    using (Form owner = new Form() { TopMost = true }) MessageBox.Show(owner, Properties.Resources.Msg_Fail_Correction_1 + "\r\n" + Properties.Resources.Msg_Fail_Correction_2);
                     return false;
                 }
             }

@@ -557,6 +557,8 @@ namespace RM3546Application
                 Graphics myGraphics = TCR_Chart_Welded.CreateGraphics();
                 Pen myPen = new Pen(Color.Gray, 1.0f) { DashStyle = System.Drawing.Drawing2D.DashStyle.Dash };
                 myGraphics.DrawLine(myPen, x, y0, x, y1);
+                myPen.Dispose();
+                myGraphics.Dispose();
 
                 // ツールチップ表示中に本処理を行うとグラフリストが壊れる
                 if (TCR_toolTip_show_flg)
@@ -665,6 +667,8 @@ namespace RM3546Application
                 Graphics myGraphics = TCR_Chart_Temperature.CreateGraphics();
                 Pen myPen = new Pen(Color.Gray, 1.0f) { DashStyle = System.Drawing.Drawing2D.DashStyle.Dash };
                 myGraphics.DrawLine(myPen, x, y0, x, y1);
+                myPen.Dispose();
+                myGraphics.Dispose();
 
                 // ツールチップ表示中に本処理を行うとグラフリストが壊れる
                 if (TCR_toolTip_show_flg)
@@ -673,9 +677,7 @@ namespace RM3546Application
                     return;
                 }
 
-                // The scale factor is taken with true (the welded chart), not the temperature
-                // chart's. Tooltip values here use that factor.
-                double magnification = Get_Chart_Y_Magnification(1, true); // Welding=true Temperature=false
+                double magnification = Get_Chart_Y_Magnification(1, false); // Welding=true Temperature=false
                 TCR_toolTip.ToolTipTitle = "No." + (index + 1).ToString();
                 string data1;
                 string data2 = "";
@@ -828,7 +830,7 @@ namespace RM3546Application
             {
                 // The TopMost owner form keeps the error box above the main window while
                 // measuring.
-                MessageBox.Show(new Form { TopMost = true }, ex.Message);
+                using (Form owner = new Form { TopMost = true }) MessageBox.Show(owner, ex.Message);
                 Abort_flg = true;
                 return false;
             }

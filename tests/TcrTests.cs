@@ -515,5 +515,59 @@ namespace RM3546Application.Tests
                 Assert.Equal("37.007", seen[2]);
             }
         }
+
+        [Fact]
+        public void Start_time_goes_back_half_the_delay_and_wait_with_averaging_off()
+        {
+            using (var meter = OneChannel(5340))
+            {
+                string welded = null;
+                Ui.Main(meter, w =>
+                {
+                    Prepare(w);
+                    // One reading each: a start lies half its delay and wait before its end. The
+                    // temporary part ends at 0 s and 2 s with neither (20 and 22 C); the welded part
+                    // ends at 1.25 s after a 100 ms delay and a 400 ms wait, so it started at 1 s.
+                    Get<double[,,]>(w, "channelParameter", "real_delay_time")[0, 1, 0] = 100;
+                    Get<double[,,]>(w, "channelParameter", "wait_time")[0, 1, 0] = 400;
+                    var temp = Ui.Field(w, "tempMeas");
+                    ((double[,,])Ui.Field(temp, "mdata"))[0, 0, 0] = 100;
+                    ((double[,,])Ui.Field(temp, "mdata"))[0, 0, 1] = 100.8;
+                    ((long[,,])Ui.Field(temp, "end_time_ms"))[0, 0, 1] = 2000;
+                    ((long[,,])Ui.Field(Ui.Field(w, "weldingMeas"), "end_time_ms"))[0, 0, 0] = 1250;
+                    Set(w, "MEAS_NUM_TCR", 0);
+                    Assert.True((bool)Ui.Call(w, "Exec_Calc_TCR", 1));
+                    welded = Get<double[,]>(w, "calcResult", "temperature_welding")[0, 0].ToString("F3", CultureInfo.InvariantCulture);
+                });
+                Properties.Settings.Default.Reset();
+                Assert.Equal("21.000", welded);
+            }
+        }
+
+        [Fact]
+        public void Temporary_part_on_auto_range_keeps_its_own_delay_beside_a_welded_auto_delay()
+        {
+            using (var meter = OneChannel(5339))
+            {
+                // Channel 1's temporary part: auto range, AOVC and a 50 ms delay of its own; the
+                // welded part keeps the stand-in's auto delay.
+                meter.Query(":CH 1");
+                meter.Query(":ATC:RANG:AUTO ON");
+                meter.Query(":ATC:DEL:AUTO OFF");
+                meter.Query(":ATC:DEL 0.05");
+                meter.Query(":ATC:AOVC ON");
+                string delays = null;
+                Ui.Main(meter, w =>
+                {
+                    Ui.Call(w, "Init_TCR");
+                    Assert.True((bool)Ui.Call(w, "Get_Measurement_Value_TCR", 1, 0, 0));
+                    delays = Get<double[,,]>(w, "channelParameter", "delay_time")[0, 0, 0].ToString("F1", CultureInfo.InvariantCulture) + " "
+                        + Get<double[,,]>(w, "channelParameter", "real_delay_time")[0, 0, 0].ToString("F1", CultureInfo.InvariantCulture);
+                });
+                Properties.Settings.Default.Reset();
+                // The start-time estimate takes the delay doubled by AOVC.
+                Assert.Equal("50.0 100.0", delays);
+            }
+        }
     }
 }
