@@ -20,7 +20,7 @@ namespace RM3546Application
         /// <summary>
         /// form_Main stays null until this method is called.
         /// </summary>
-        public void Get_Form(Form_Main form)
+        public void Set_Form(Form_Main form)
         {
             form_Main = form;
         }
@@ -29,17 +29,17 @@ namespace RM3546Application
         /// Every operation in the base class returns false, so a transport that does not override
         /// an operation reports failure.
         /// </summary>
-        public virtual bool Connect(string val1, string Val2) { return false; }
+        public virtual bool Connect(string target, string option) { return false; }
 
         public virtual bool Disconnect() { return false; }
 
-        public virtual bool SendMsg(string val1) { return false; }
+        public virtual bool SendMsg(string SndMsg) { return false; }
 
-        public virtual bool ReceiveMsg(long val1, bool NoTIMEOUT) { return false; }
+        public virtual bool ReceiveMsg(long timeout_ms, bool NoTIMEOUT) { return false; }
 
         /// <summary>
         /// By default a query waits 3000 for the reply unless NoTIMEOUT is set.
         /// </summary>
-        public virtual bool SendQueryMsg(string val1, long Val2 = 3000, bool NoTIMEOUT = false) { return false; }
+        public virtual bool SendQueryMsg(string SndMsg, long timeout_ms = 3000, bool NoTIMEOUT = false) { return false; }
     }
 }

@@ -131,15 +131,15 @@ namespace RM3546Application
             // The path is built from the program's folder, as in
             // "<dir>//ja//RM3546_Application Manual_JA.pdf". If SYSTEM_LANGUAGE is not one of the
             // five codes, folderName stays empty and the file name ends "Manual_.pdf".
-            String exePath = Application.StartupPath;
-            exePath = exePath + "//" + folderName;
-            exePath = exePath + "//RM3546_Application Manual_" + folderName.ToUpper() + ".pdf";
+            String manualPath = Application.StartupPath;
+            manualPath = manualPath + "//" + folderName;
+            manualPath = manualPath + "//RM3546_Application Manual_" + folderName.ToUpper() + ".pdf";
             // Any failure to open the PDF, such as a missing file or no viewer, is reported by the
             // one message below.
             try
             {
                 //start PDF
-                Process.Start(exePath);       
+                Process.Start(manualPath);       
             }
             catch
             {
@@ -285,19 +285,19 @@ namespace RM3546Application
 
             // A serial port whose name appears inside a USB entry is left out here, so the same
             // COM port is not offered under both USB and RS-232.
-            bool mm = false;
+            bool inUsbList = false;
             foreach (string port in ports)
             {
-                mm = false;
-                foreach(var pp in IF_Cbx_USB_Port.Items)
+                inUsbList = false;
+                foreach(var usbEntry in IF_Cbx_USB_Port.Items)
                 {
-                    if(pp.ToString().Contains(port))
+                    if(usbEntry.ToString().Contains(port))
                     {
-                        mm = true;
+                        inUsbList = true;
                         break;
                     }
                 }
-                if(!mm)
+                if(!inUsbList)
                 {
                     IF_Cbx_RS_Port.Items.Add(port);
                 }

@@ -42,7 +42,7 @@ namespace RM3546Application
 
                 return;
             }
-            this.comm.Get_Form(this);
+            this.comm.Set_Form(this);
 
             // The thermistor state is stored as off at every start.
             Settings.Default.Thermistor_STATE = false;

@@ -178,8 +178,6 @@ namespace RM3546Application
                 case "10E+3":
                     THR_Cbx_RANGE.Text = "10k ohm";
                     break;
-                // "1000E+0" and "10E+3" are kept as separate stored values even though they are
-                // equal in ohms, because each maps to its own list item.
                 case "1000E+0":
                     THR_Cbx_RANGE.Text = "1000 ohm";
                     break;

@@ -342,7 +342,7 @@ namespace RM3546Application
         /// </summary>
         /// <param name="_str_brilavel_ver">BRILAVEL version string</param>
         /// <returns>Version number</returns>
-        private int GetVersionInterger(string _str_brilavel_ver)
+        private int GetVersionInteger(string _str_brilavel_ver)
         {
             int ret_version = 0;
 
@@ -380,9 +380,7 @@ namespace RM3546Application
                 }
             }
 
-            string asm_ver = String.Format("{0}.{1}.{2}.{3}", arr_num[0], arr_num[1], arr_num[2], arr_num[3]);
-
-            return asm_ver;
+            return String.Format("{0}.{1}.{2}.{3}", arr_num[0], arr_num[1], arr_num[2], arr_num[3]);
         }
 
         /// <summary>

@@ -64,7 +64,7 @@ namespace CommonTools
             static public void ConvFileName4CopyWithBrackets(string oldFileName, out string newFileName)
             {
                 bool isSuccess = false;
-                int strTmp = 0;
+                int bracketNumber = 0;
                 //取得したファイル名の拡張子を取得
                 string extname = System.IO.Path.GetExtension(oldFileName);
 
@@ -81,9 +81,9 @@ namespace CommonTools
                         int prelen = end - 1 - start;
                         // The text between the last "(" and the ")" before the extension must
                         // parse as an integer. For example, "data(3).csv" yields 3.
-                        isSuccess = int.TryParse(oldFileName.Substring(start + 1, prelen), out strTmp);
+                        isSuccess = int.TryParse(oldFileName.Substring(start + 1, prelen), out bracketNumber);
                         //括弧内が負数の場合は変換エラー
-                        if (strTmp < 0)
+                        if (bracketNumber < 0)
                         {
                             // A negative number is handled like a name without brackets, so "(1)"
                             // is appended after it.
@@ -96,10 +96,10 @@ namespace CommonTools
                 if (isSuccess == true)
                 {
                     //数値変換に成功したら、数値部分を置き換え
-                    strTmp++;
+                    bracketNumber++;
                     // The prefix is taken from the original string, so the directory is kept. For
                     // example, "data(3).csv" becomes "data(4).csv".
-                    newFileName = oldFileName.Substring(0, start) + "(" + strTmp.ToString() + ")" + extname;
+                    newFileName = oldFileName.Substring(0, start) + "(" + bracketNumber.ToString() + ")" + extname;
                 }
                 //括弧無しファイル名だった場合
                 else
