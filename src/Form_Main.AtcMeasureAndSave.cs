@@ -82,7 +82,7 @@ namespace RM3546Application
                 }
 
                 // データ表示倍率
-                double chart_magni = Get_Chart_Y_Magnification(2, true);
+                double chart_magni = Get_Chart_Y_Magnification((int)MODE.ATC, true);
 
                 // ツールチップ表示の項目設定
                 ATC_toolTip.ToolTipTitle = "No." + (find_point_index + 1).ToString();
@@ -199,7 +199,7 @@ namespace RM3546Application
                 }
 
                 // データ表示倍率
-                double chart_magni = Get_Chart_Y_Magnification(2, false);
+                double chart_magni = Get_Chart_Y_Magnification((int)MODE.ATC, false);
 
                 // ツールチップ表示の項目設定
                 ATC_toolTip.ToolTipTitle = "No." + (find_point_index + 1).ToString();
@@ -366,9 +366,9 @@ namespace RM3546Application
             }
             else
             {
-                // Trigger type 2 appends *TRG so the query also fires the trigger; otherwise only
+                // The external trigger appends *TRG so the query also fires the trigger; otherwise only
                 // :READ? is sent.
-                if (Get_Trigger_Type(2) == 2)
+                if (Get_Trigger_Type((int)MODE.ATC) == (int)TRIG.EXT)
                 {
                     comm.SendQueryMsg(":READ?;*TRG", (long)(5000 + atcResult.delay_time[_selected_CH]) * atcResult.average_num[_selected_CH], false);
                 }
@@ -415,7 +415,7 @@ namespace RM3546Application
             if (ATC_Rbtn_Save_Measurement.Checked)
                 ret = Measurement_Data_Save_ATC();
             else if (ATC_Rbtn_Save_Chart_Measure.Checked)
-                ret = Chart_Image_Save(2, true);
+                ret = Chart_Image_Save((int)MODE.ATC, true);
             else if (ATC_Rbtn_Save_Chart_Temperature.Checked)
             {
                 // The temperature chart holds data only for ATC channels, so saving it for a
@@ -425,7 +425,7 @@ namespace RM3546Application
                     MessageBox.Show(new Form() { TopMost = true }, Resources.Msg_No_Data);
                     return;
                 }
-                ret = Chart_Image_Save(2, false);
+                ret = Chart_Image_Save((int)MODE.ATC, false);
             }
                 
 
@@ -482,7 +482,7 @@ namespace RM3546Application
                 // Truncates or creates the file first, because everything after this only appends.
                 File.WriteAllText(sfd.FileName, "", Encoding.Default);
                 
-                Write_CSV_Header(sfd.FileName, 2);
+                Write_CSV_Header(sfd.FileName, (int)MODE.ATC);
 
                 // One block per grid row. Each block has a channel header, a settings table and a
                 // data table. Temperature columns sit to the right of the measure columns and are
@@ -736,7 +736,7 @@ namespace RM3546Application
                 // and any parse failure.
                 int selectedCH = int.Parse(ATC_Dgv_Measure.Rows[ATC_Dgv_Measure.CurrentCell.RowIndex].Cells[0].Value.ToString());
 
-                DGV_Set_Selected_Row(2, selectedCH);
+                DGV_Set_Selected_Row((int)MODE.ATC, selectedCH);
             }
             catch
             {
@@ -759,7 +759,7 @@ namespace RM3546Application
             // position.
             int selectedCH = int.Parse(ATC_Dgv_Measure.Rows[e.RowIndex].Cells[0].Value.ToString());
 
-            DGV_Set_Selected_Row(2, selectedCH);
+            DGV_Set_Selected_Row((int)MODE.ATC, selectedCH);
         }
 
         // セルのダブルクリック時
@@ -773,7 +773,7 @@ namespace RM3546Application
 
             int selectedCH = int.Parse(ATC_Dgv_Measure.Rows[e.RowIndex].Cells[0].Value.ToString());
 
-            DGV_Set_Selected_Row(2, selectedCH);
+            DGV_Set_Selected_Row((int)MODE.ATC, selectedCH);
         }
 
     }

@@ -38,7 +38,7 @@ namespace RM3546Application
 
         private void ATC_Btn_Start_Click(object sender, EventArgs e)
         {
-            this.Btn_Start_Click(2);
+            this.Btn_Start_Click((int)MODE.ATC);
         }
 
         // Make settings before start measuring
@@ -240,7 +240,7 @@ namespace RM3546Application
 
         private void ATC_Btn_Stop_Click(object sender, EventArgs e)
         {
-            this.Btn_Stop_Click(2);
+            this.Btn_Stop_Click((int)MODE.ATC);
         }
 
         // Refresh the measurement data of temperature
@@ -290,7 +290,7 @@ namespace RM3546Application
             // was.
             if (this.ATC_Dgv_Measure.Rows.Count > 0)
             {
-                this.DGV_Set_Selected_Row(2, int.Parse(this.ATC_Dgv_Measure.Rows[0].Cells[0].Value.ToString()));
+                this.DGV_Set_Selected_Row((int)MODE.ATC, int.Parse(this.ATC_Dgv_Measure.Rows[0].Cells[0].Value.ToString()));
             }
         }
 
@@ -364,18 +364,18 @@ namespace RM3546Application
             // Page 2 is this tab. True selects the measurement chart and false selects the
             // temperature chart. Resistance values are multiplied by the returned factor so they
             // match the Y title.
-            magnification = this.Get_Chart_Y_Magnification(2, true);
-            this.Chart_Set_X_Interval(2, true);
-            this.Chart_Set_Y_Title(2, true, magnification);
-            this.Chart_Set_Y_MinMax(2, true, magnification);
-            this.Chart_Set_Y2_MinMax(2, true);
+            magnification = this.Get_Chart_Y_Magnification((int)MODE.ATC, true);
+            this.Chart_Set_X_Interval((int)MODE.ATC, true);
+            this.Chart_Set_Y_Title((int)MODE.ATC, true, magnification);
+            this.Chart_Set_Y_MinMax((int)MODE.ATC, true, magnification);
+            this.Chart_Set_Y2_MinMax((int)MODE.ATC, true);
             if (this.atcResult.flg_atc[index] == true)
             {
-                ref_magnification = this.Get_Chart_Y_Magnification(2, false);
-                this.Chart_Set_X_Interval(2, false);
-                this.Chart_Set_Y_Title(2, false, ref_magnification);
-                this.Chart_Set_Y_MinMax(2, false, ref_magnification);
-                this.Chart_Set_Y2_MinMax(2, false);
+                ref_magnification = this.Get_Chart_Y_Magnification((int)MODE.ATC, false);
+                this.Chart_Set_X_Interval((int)MODE.ATC, false);
+                this.Chart_Set_Y_Title((int)MODE.ATC, false, ref_magnification);
+                this.Chart_Set_Y_MinMax((int)MODE.ATC, false, ref_magnification);
+                this.Chart_Set_Y2_MinMax((int)MODE.ATC, false);
             }
 
             abnormal_flg_all = true;
@@ -448,8 +448,8 @@ namespace RM3546Application
                 this.ATC_Chart_Measure.Series[0].IsVisibleInLegend = false;
                 this.ATC_Chart_Measure.Series[1].IsVisibleInLegend = false;
                 this.ATC_Chart_Measure.Series[2].IsVisibleInLegend = false;
-                this.Chart_Set_Y_MinMax_Abnormal(2, true);
-                this.Chart_Set_Y2_MinMax_Abnormal(2, true);
+                this.Chart_Set_Y_MinMax_Abnormal((int)MODE.ATC, true);
+                this.Chart_Set_Y2_MinMax_Abnormal((int)MODE.ATC, true);
                 this.ATC_Chart_Measure.Series[3].Points.Clear();
                 for (int i = 0; i < this.MEAS_NUM_ATC; i++)
                 {
@@ -518,8 +518,8 @@ namespace RM3546Application
             {
                 this.ATC_Chart_Temperature.Series[0].IsVisibleInLegend = false;
                 this.ATC_Chart_Temperature.Series[1].IsVisibleInLegend = false;
-                this.Chart_Set_Y_MinMax_Abnormal(2, false);
-                this.Chart_Set_Y2_MinMax_Abnormal(2, false);
+                this.Chart_Set_Y_MinMax_Abnormal((int)MODE.ATC, false);
+                this.Chart_Set_Y2_MinMax_Abnormal((int)MODE.ATC, false);
                 this.ATC_Chart_Temperature.Series[2].Points.Clear();
                 for (int i = 0; i < this.MEAS_NUM_ATC; i++)
                 {

@@ -22,7 +22,7 @@ namespace RM3546Application
         {
             switch (mode)
             {
-                case 0:
+                case (int)MODE.SETTING:
                     // Setting Tab DataGridView Style
                     Setting_Dgv.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                     Setting_Dgv.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -59,7 +59,7 @@ namespace RM3546Application
                         }
                     }
                     break;
-                case 1:
+                case (int)MODE.TCR:
                     // TCR Tab Measurement DataGridView Style
                     TCR_Dgv_Measure.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                     TCR_Dgv_Measure.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -100,7 +100,7 @@ namespace RM3546Application
 
                     TCR_Dgv_Result.Columns[1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                     break;
-                case 2:
+                case (int)MODE.ATC:
                     // A-TC Tab DataGridView Style
                     // ATC Tab Measurement DataGridView Style
                     ATC_Dgv_Measure.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -126,7 +126,7 @@ namespace RM3546Application
         {
             switch (mode)
             {
-                case 0:
+                case (int)MODE.SETTING:
                     // Setting Tab
                     this.Setting_Dgv.CurrentCellChanged -= new EventHandler(Setting_Dgv_CurrentCellChanged);
                     for (int row = 0; row < Setting_Dgv.Rows.Count; row++)
@@ -147,7 +147,7 @@ namespace RM3546Application
                     Setting_Switch_Gbx_Visible(Setting_Dgv.Rows[channel - 1].Cells[8].Value.ToString());
                     this.Setting_Dgv.CurrentCellChanged += new EventHandler(Setting_Dgv_CurrentCellChanged);
                     break;
-                case 1:
+                case (int)MODE.TCR:
                     // TCR Tab
 
                     // Disable measure dgv and result dgv CurrentCellChanged event
@@ -197,7 +197,7 @@ namespace RM3546Application
                     this.TCR_Dgv_Measure.CurrentCellChanged += new EventHandler(TCR_Dgv_Measure_CurrentCellChanged);
                     this.TCR_Dgv_Result.CurrentCellChanged += new EventHandler(TCR_Dgv_Result_CurrentCellChanged);
                     break;
-                case 2:
+                case (int)MODE.ATC:
                     // A-TC Tab
 
                     // Disable measure dgv CurrentCellChanged event
@@ -447,11 +447,11 @@ namespace RM3546Application
 
             switch (mode)
             {
-                case 1:
+                case (int)MODE.TCR:
                     File.AppendAllText(fileName, "Mode" + "," + "TCR MEASUREMENT", Encoding.Default);
                     File.AppendAllText(fileName, "\r\n", Encoding.Default);
                     break;
-                case 2:
+                case (int)MODE.ATC:
                     // Mode 2 labels the file by the connected model, so the same tab can produce
                     // either of two mode names.
                     if (EQUIPMENT_MODEL == MODEL.RM3546)
@@ -496,7 +496,7 @@ namespace RM3546Application
                 {
                     switch (mode)
                     {
-                        case 1:
+                        case (int)MODE.TCR:
                             // For mode 1, true saves the welded chart and false the temperature chart;
                             // for mode 2, true saves the measurement chart.
                             if (welded)
@@ -508,7 +508,7 @@ namespace RM3546Application
                                 TCR_Chart_Temperature.SaveImage(save_dialog.FileName, ChartImageFormat.Png);
                             }
                             break;
-                        case 2:
+                        case (int)MODE.ATC:
                             if (welded)
                             {
                                 ATC_Chart_Measure.SaveImage(save_dialog.FileName, ChartImageFormat.Png);
@@ -572,7 +572,7 @@ namespace RM3546Application
 
             // Styles are applied only after all rows exist, because case 0 reads cell 8 of every
             // row.
-            DGV_Restore_Style(0);
+            DGV_Restore_Style((int)MODE.SETTING);
         }
 
         /// <summary>

@@ -195,7 +195,7 @@ namespace RM3546Application
 
             Setting_Dgv.Enabled = false;
             /* 機種追加修正においてStyle変更が必要。 */
-            DGV_Restore_Style(0);
+            DGV_Restore_Style((int)MODE.SETTING);
             Setting_Gbx_Save.Enabled = false;
             Setting_Gbx_Load.Enabled = false;
             Setting_Gbx_ATCSET.Enabled = false;
@@ -215,14 +215,14 @@ namespace RM3546Application
             TCR_Btn_Stop.Enabled = false;
             TCR_Dgv_Measure.Enabled = false;
             TCR_Dgv_Result.Enabled = false;
-            DGV_Restore_Style(1);
+            DGV_Restore_Style((int)MODE.TCR);
             TCR_Gbx_Save.Enabled = false;
             TCR_Gbx_Write.Enabled = false;
 
             ATC_Btn_Start.Enabled = false;
             ATC_Btn_Stop.Enabled = false;
             ATC_Dgv_Measure.Enabled = false;
-            DGV_Restore_Style(2);
+            DGV_Restore_Style((int)MODE.ATC);
             ATC_Gbx_Save.Enabled = false;
         }
 

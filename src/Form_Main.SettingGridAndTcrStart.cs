@@ -385,7 +385,7 @@ namespace RM3546Application
             // Here the channel is taken as row index plus one, which assumes rows are in channel
             // order, unlike the click handlers that read the CH cell.
             int rowNum = Setting_Dgv.CurrentCell.RowIndex + 1;
-            DGV_Set_Selected_Row(0, rowNum);
+            DGV_Set_Selected_Row((int)MODE.SETTING, rowNum);
         }
 
         /******************************************************************************
@@ -452,7 +452,7 @@ namespace RM3546Application
             if (e.RowIndex < 0) { return; }
 
             int rowNum = int.Parse(Setting_Dgv.Rows[e.RowIndex].Cells[0].Value.ToString());
-            DGV_Set_Selected_Row(0, rowNum);
+            DGV_Set_Selected_Row((int)MODE.SETTING, rowNum);
         }
 
         /******************************************************************************
@@ -466,7 +466,7 @@ namespace RM3546Application
             if (e.RowIndex < 0) { return; }
 
             int rowNum = int.Parse(Setting_Dgv.Rows[e.RowIndex].Cells[0].Value.ToString());
-            DGV_Set_Selected_Row(0, rowNum);
+            DGV_Set_Selected_Row((int)MODE.SETTING, rowNum);
         }
 
         /******************************************************************************
@@ -496,7 +496,7 @@ namespace RM3546Application
         private void TCR_DGV_Init()
         {
             TCR_DGV_Measure_Refresh();      // Startボタンの表示設定
-            DGV_Restore_Style(1);           // DGVフォント・色設定
+            DGV_Restore_Style((int)MODE.TCR);           // DGVフォント・色設定
         }
         #endregion
         #region // 子画面・他フォーム
@@ -540,7 +540,7 @@ namespace RM3546Application
         '*******************************************************************************/
         private void TCR_Btn_Start_Click(object sender, EventArgs e)
         {
-            Btn_Start_Click(1);
+            Btn_Start_Click((int)MODE.TCR);
         }
 
         /******************************************************************************'
@@ -664,7 +664,7 @@ namespace RM3546Application
             // 一時的に結果テーブルのCurrentCellChangedイベントを復活
             TCR_Dgv_Result.CurrentCellChanged += new EventHandler(TCR_Dgv_Result_CurrentCellChanged);
             // The previously selected channel is restored after the table is rebuilt.
-            DGV_Set_Selected_Row(1, TCR_Selected_CH);
+            DGV_Set_Selected_Row((int)MODE.TCR, TCR_Selected_CH);
 
             // チャートの更新
             TCR_Chart_Refresh();
@@ -679,7 +679,7 @@ namespace RM3546Application
         '*******************************************************************************/
         private void TCR_Btn_Stop_Click(object sender, EventArgs e)
         {
-            Btn_Stop_Click(1);
+            Btn_Stop_Click((int)MODE.TCR);
         }
         #endregion
 

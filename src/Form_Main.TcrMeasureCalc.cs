@@ -181,8 +181,8 @@ namespace RM3546Application
                 channelParameter.real_delay_time[ch, measMode, order] = delay_time;
             }
 
-            // If the trigger type is manual
-            if (Get_Trigger_Type(1) == 2)
+            // If the trigger type is external
+            if (Get_Trigger_Type((int)MODE.TCR) == (int)TRIG.EXT)
             {
                 // Fire and receive a measurement value
                 comm.SendQueryMsg(":READ?;*TRG", (long)(5000.0 + delay_time) * average);

@@ -50,7 +50,7 @@ namespace RM3546Application
             {
                 // Select the first listed channel by the channel number shown in its first cell.
                 // This is not the row index.
-                DGV_Set_Selected_Row(1, int.Parse(TCR_Dgv_Measure.Rows[0].Cells[0].Value.ToString()));
+                DGV_Set_Selected_Row((int)MODE.TCR, int.Parse(TCR_Dgv_Measure.Rows[0].Cells[0].Value.ToString()));
             }
         }
 
@@ -439,17 +439,17 @@ namespace RM3546Application
 
             // The Y scale factor is taken once per chart and applied to every plotted resistance.
             // The tooltips must use the same factor to show matching values.
-            double magnification_res = Get_Chart_Y_Magnification(1, true);
-            Chart_Set_X_Interval(1, true);
-            Chart_Set_Y_Title(1, true, magnification_res);
-            Chart_Set_Y_MinMax(1, true, magnification_res);
-            Chart_Set_Y2_MinMax(1, true);
+            double magnification_res = Get_Chart_Y_Magnification((int)MODE.TCR, true);
+            Chart_Set_X_Interval((int)MODE.TCR, true);
+            Chart_Set_Y_Title((int)MODE.TCR, true, magnification_res);
+            Chart_Set_Y_MinMax((int)MODE.TCR, true, magnification_res);
+            Chart_Set_Y2_MinMax((int)MODE.TCR, true);
 
-            double magnification_temp = Get_Chart_Y_Magnification(1, false);
-            Chart_Set_X_Interval(1, false);
-            Chart_Set_Y_Title(1, false, magnification_temp);
-            Chart_Set_Y_MinMax(1, false, magnification_temp);
-            Chart_Set_Y2_MinMax(1, false);
+            double magnification_temp = Get_Chart_Y_Magnification((int)MODE.TCR, false);
+            Chart_Set_X_Interval((int)MODE.TCR, false);
+            Chart_Set_Y_Title((int)MODE.TCR, false, magnification_temp);
+            Chart_Set_Y_MinMax((int)MODE.TCR, false, magnification_temp);
+            Chart_Set_Y2_MinMax((int)MODE.TCR, false);
 
             // データプロット
             for (int i = 0; i < MEAS_NUM_TCR; i++)   // 溶着前
@@ -567,7 +567,7 @@ namespace RM3546Application
                     return;
                 }
 
-                double magnification = Get_Chart_Y_Magnification(1, true);
+                double magnification = Get_Chart_Y_Magnification((int)MODE.TCR, true);
                 TCR_toolTip.ToolTipTitle = "No." + (index + 1).ToString();
 
                 string data1 = TCR_Chart_Welded.Series[0].Name + " : " + (weldingMeas.mdata[ch_num, index, 0] * magnification).ToString("G5") + Convert_Magnification_to_Unit(magnification);
@@ -677,7 +677,7 @@ namespace RM3546Application
                     return;
                 }
 
-                double magnification = Get_Chart_Y_Magnification(1, false); // Welding=true Temperature=false
+                double magnification = Get_Chart_Y_Magnification((int)MODE.TCR, false); // Welding=true Temperature=false
                 TCR_toolTip.ToolTipTitle = "No." + (index + 1).ToString();
                 string data1;
                 string data2 = "";

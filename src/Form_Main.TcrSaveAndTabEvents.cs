@@ -50,7 +50,7 @@ namespace RM3546Application
 
                 // The header must come after the truncation and before the per-channel blocks,
                 // since all writes append in call order.
-                Write_CSV_Header(saveFileDialog.FileName, 1);
+                Write_CSV_Header(saveFileDialog.FileName, (int)MODE.TCR);
 
                 for (int grid = 0; grid < TCR_Dgv_Result.Rows.Count; grid++)
                 {
@@ -515,7 +515,7 @@ namespace RM3546Application
                 // Any failure here, such as no current cell or an empty channel cell, is swallowed
                 // and the selection is left as it was.
                 int ch = int.Parse(TCR_Dgv_Measure.Rows[TCR_Dgv_Measure.CurrentCell.RowIndex].Cells[0].Value.ToString());
-                DGV_Set_Selected_Row(1, ch);
+                DGV_Set_Selected_Row((int)MODE.TCR, ch);
             }
             catch
             {
@@ -533,7 +533,7 @@ namespace RM3546Application
             try
             {
                 int ch = int.Parse(TCR_Dgv_Result.Rows[TCR_Dgv_Result.CurrentCell.RowIndex].Cells[0].Value.ToString());
-                DGV_Set_Selected_Row(1, ch);
+                DGV_Set_Selected_Row((int)MODE.TCR, ch);
             }
             catch
             {
@@ -550,7 +550,7 @@ namespace RM3546Application
             }
 
             int ch = int.Parse(TCR_Dgv_Measure.Rows[e.RowIndex].Cells[0].Value.ToString());
-            DGV_Set_Selected_Row(1, ch);
+            DGV_Set_Selected_Row((int)MODE.TCR, ch);
         }
 
         private void TCR_Dgv_Measure_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -560,7 +560,7 @@ namespace RM3546Application
                 return;
             }
             int ch = int.Parse(TCR_Dgv_Measure.Rows[e.RowIndex].Cells[0].Value.ToString());
-            DGV_Set_Selected_Row(1, ch);
+            DGV_Set_Selected_Row((int)MODE.TCR, ch);
         }
 
         private void TCR_Dgv_Result_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -570,7 +570,7 @@ namespace RM3546Application
                 return;
             }
             int ch = int.Parse(TCR_Dgv_Result.Rows[e.RowIndex].Cells[0].Value.ToString());
-            DGV_Set_Selected_Row(1, ch);
+            DGV_Set_Selected_Row((int)MODE.TCR, ch);
         }
         private void Main_Tab_TCR_Paint(object sender, PaintEventArgs e)
         {
@@ -658,7 +658,7 @@ namespace RM3546Application
         private void ATC_DGV_Init()
         {
             ATC_DGV_Measure_Refresh();
-            DGV_Restore_Style(2);
+            DGV_Restore_Style((int)MODE.ATC);
         }
     }
 }

@@ -177,9 +177,9 @@ namespace RM3546Application
             if (TCR_Rbtn_Save_Measurement.Checked)
                 ret = Measurement_Data_Save_TCR();
             else if (TCR_Rbtn_Save_Chart_Welded.Checked)
-                ret = Chart_Image_Save(1, true);
+                ret = Chart_Image_Save((int)MODE.TCR, true);
             else if (TCR_Rbtn_Save_Chart_Temperature.Checked)
-                ret = Chart_Image_Save(1, false);
+                ret = Chart_Image_Save((int)MODE.TCR, false);
 
             if (ret)
             {
@@ -225,7 +225,7 @@ namespace RM3546Application
             }
 
             int ch = int.Parse(TCR_Dgv_Result.Rows[e.RowIndex].Cells[(int)DGV_RESULT_HEADER.CH].Value.ToString());
-            DGV_Set_Selected_Row(1, ch);
+            DGV_Set_Selected_Row((int)MODE.TCR, ch);
 
             if (e.ColumnIndex == 6 && TCR_Dgv_Result.Rows[e.RowIndex].Cells[6] is DataGridViewButtonCell)
             {

@@ -237,8 +237,8 @@ namespace RM3546Application
 						}
 
 						//値に係数を積算する
-						smin = (double)(smin * power);
-						smax = (double)(smax * power);
+						smin = smin * power;
+						smax = smax * power;
 
 						//MIN/MAXを切りの良い値に再設定する
 						buf = Math.Floor(smin);
@@ -292,8 +292,8 @@ namespace RM3546Application
 						}
 
 						//値に係数を積算する
-						smin = (double)(smin * power);
-						smax = (double)(smax * power);
+						smin = smin * power;
+						smax = smax * power;
 
 						//MIN/MAXを切りの良い値に再設定する
 						buf = Math.Floor(smin);
@@ -347,8 +347,8 @@ namespace RM3546Application
 						}
 
 						//値に係数を積算する
-						smin = (double)(smin * power);
-						smax = (double)(smax * power);
+						smin = smin * power;
+						smax = smax * power;
 
 						//MIN/MAXを切りの良い値に再設定する
 						buf = Math.Floor(smin);
@@ -385,8 +385,8 @@ namespace RM3546Application
 						}
 
 						//値に係数を積算する
-						smin = (double)(smin * power);
-						smax = (double)(smax * power);
+						smin = smin * power;
+						smax = smax * power;
 
 						//MIN/MAXを切りの良い値に再設定する
 						buf = Math.Floor(smin);
@@ -414,19 +414,19 @@ namespace RM3546Application
 						// When every value is abnormal the axis is set to cover the sentinel
 						// range, so the abnormal markers stay inside the plot area.
 						TCR_Chart_Welded.ChartAreas[0].AxisY.Minimum = VALUE_OVERRANGE;
-						TCR_Chart_Welded.ChartAreas[0].AxisY.Maximum = 1.0 * 1e+21;
+						TCR_Chart_Welded.ChartAreas[0].AxisY.Maximum = VALUE_ABNORMAL;
 					} else {
 						TCR_Chart_Temperature.ChartAreas[0].AxisY.Minimum = VALUE_OVERRANGE;
-						TCR_Chart_Temperature.ChartAreas[0].AxisY.Maximum = 1.0 * 1e+21;
+						TCR_Chart_Temperature.ChartAreas[0].AxisY.Maximum = VALUE_ABNORMAL;
 					}
 					break;
 				case MEAS_MODE_ATC:
 					if (welded) {
 						ATC_Chart_Measure.ChartAreas[0].AxisY.Minimum = VALUE_OVERRANGE;
-						ATC_Chart_Measure.ChartAreas[0].AxisY.Maximum = 1.0 * 1e+21;
+						ATC_Chart_Measure.ChartAreas[0].AxisY.Maximum = VALUE_ABNORMAL;
 					} else {
 						ATC_Chart_Temperature.ChartAreas[0].AxisY.Minimum = VALUE_OVERRANGE;
-						ATC_Chart_Temperature.ChartAreas[0].AxisY.Maximum = 1.0 * 1e+21;
+						ATC_Chart_Temperature.ChartAreas[0].AxisY.Maximum = VALUE_ABNORMAL;
 					}
 					break;
 			}
@@ -623,19 +623,19 @@ namespace RM3546Application
 				case MEAS_MODE_TCR:
 					if (welded) {
 						TCR_Chart_Welded.ChartAreas[0].AxisY2.Minimum = VALUE_OVERRANGE;
-						TCR_Chart_Welded.ChartAreas[0].AxisY2.Maximum = 1.0 * 1e+21;
+						TCR_Chart_Welded.ChartAreas[0].AxisY2.Maximum = VALUE_ABNORMAL;
 					} else {
 						TCR_Chart_Temperature.ChartAreas[0].AxisY2.Minimum = VALUE_OVERRANGE;
-						TCR_Chart_Temperature.ChartAreas[0].AxisY2.Maximum = 1.0 * 1e+21;
+						TCR_Chart_Temperature.ChartAreas[0].AxisY2.Maximum = VALUE_ABNORMAL;
 					}
 					break;
 				case MEAS_MODE_ATC:
 					if (welded) {
 						ATC_Chart_Measure.ChartAreas[0].AxisY2.Minimum = VALUE_OVERRANGE;
-						ATC_Chart_Measure.ChartAreas[0].AxisY2.Maximum = 1.0 * 1e+21;
+						ATC_Chart_Measure.ChartAreas[0].AxisY2.Maximum = VALUE_ABNORMAL;
 					} else {
 						ATC_Chart_Temperature.ChartAreas[0].AxisY2.Minimum = VALUE_OVERRANGE;
-						ATC_Chart_Temperature.ChartAreas[0].AxisY2.Maximum = 1.0 * 1e+21;
+						ATC_Chart_Temperature.ChartAreas[0].AxisY2.Maximum = VALUE_ABNORMAL;
 					}
 					break;
 			}

@@ -111,7 +111,7 @@ namespace RM3546Application
             // Shows and then hides the detail group, which leaves it hidden.
             Setting_Switch_Gbx_Detail_Visible(true);
             Setting_Switch_Gbx_Detail_Visible(false);
-            this.DGV_Set_Selected_Row(0, 1);
+            this.DGV_Set_Selected_Row((int)MODE.SETTING, 1);
 
             this.TCR_Num_MeasNum.Maximum = MAX_MEAS_NUM;
             this.TCR_Selected_CH = 1;
@@ -432,7 +432,7 @@ namespace RM3546Application
                     // changed channels. This assumes the reply is a plain integer, so the header
                     // must be off.
                     this.comm.SendQueryMsg(":CH?");
-                    this.DGV_Set_Selected_Row(0, int.Parse(this.comm.RcvMsg));
+                    this.DGV_Set_Selected_Row((int)MODE.SETTING, int.Parse(this.comm.RcvMsg));
 
                     this.TCR_Gbx_MeasPara.Enabled = true;
                     this.TCR_Btn_Thermistor.Enabled = true;
@@ -525,7 +525,7 @@ namespace RM3546Application
                     this.Main_Tab.SelectedTab = this.Main_Tab_ATC;
                     
                     this.comm.SendQueryMsg(":CH?");
-                    this.DGV_Set_Selected_Row(0, int.Parse(this.comm.RcvMsg));
+                    this.DGV_Set_Selected_Row((int)MODE.SETTING, int.Parse(this.comm.RcvMsg));
 
                     this.ATC_Gbx_MeasPara.Enabled = true;
                     this.ATC_Btn_Start.Enabled = true;
