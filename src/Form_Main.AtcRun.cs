@@ -80,7 +80,7 @@ namespace RM3546Application
                 // The ATC on/off flag is read from the channel's row in Setting_Dgv, not from the
                 // list being measured. This relies on Setting_Dgv row order matching channel
                 // number.
-                if (this.Setting_Dgv.Rows[index].Cells[8].Value.ToString() == STR_ON)
+                if (this.Setting_Dgv.Rows[index].Cells[(int)SETTING_ATC_COLUMN.ENABLE].Value.ToString() == STR_ON)
                 {
                     this.atcResult.flg_atc[index] = true;
                 }

@@ -152,14 +152,14 @@ namespace RM3546Application
             // 
             // Setting_toolTip
             // 
-            this.Setting_toolTip.AutoPopDelay = VALUE_MEAS_TIMEOUT;
+            this.Setting_toolTip.AutoPopDelay = 30000;
             this.Setting_toolTip.InitialDelay = 100;
             this.Setting_toolTip.IsBalloon = true;
             this.Setting_toolTip.ReshowDelay = 100;
             // 
             // ATC_toolTip
             // 
-            this.ATC_toolTip.AutoPopDelay = VALUE_MEAS_TIMEOUT;
+            this.ATC_toolTip.AutoPopDelay = 30000;
             this.ATC_toolTip.InitialDelay = 100;
             this.ATC_toolTip.IsBalloon = true;
             this.ATC_toolTip.ReshowDelay = 100;

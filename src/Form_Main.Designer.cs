@@ -766,7 +766,7 @@ namespace RM3546Application
             // 
             // TCR_toolTip
             // 
-            this.TCR_toolTip.AutoPopDelay = VALUE_MEAS_TIMEOUT;
+            this.TCR_toolTip.AutoPopDelay = 30000;
             this.TCR_toolTip.InitialDelay = 100;
             this.TCR_toolTip.IsBalloon = true;
             this.TCR_toolTip.ReshowDelay = 100;

@@ -14,7 +14,7 @@ namespace RM3546Application
 
         private const int CHANNEL_MAX = 20;
 
-        // Largest measurement count; also the ms-per-second factor of the delay boxes.
+        // Largest measurement count.
         private const int MAX_MEAS_NUM = 1000;
 
         // Tab and grid index used by the mode-switched methods.
@@ -65,12 +65,6 @@ namespace RM3546Application
             RATE = 14
         }
 
-        // The A-TC set column decides which group boxes show.
-        private enum Setting_DGV_Header
-        {
-            RANGE_CENTER = 8
-        }
-
         private enum DGV_MEAS_HEADER
         {
             CH
@@ -79,8 +73,8 @@ namespace RM3546Application
         private enum DGV_RESULT_HEADER
         {
             CH,
-            JUDGE,
-            CORRECTED_RESISTANCE
+            SELECT,
+            TEMPCOEF
         }
 
         private const int COLUMN_SETTING_ATC_AVERAGE = 15;
@@ -102,7 +96,6 @@ namespace RM3546Application
         // Readings the instrument returns for an over-range or an abnormal measurement.
         private const double VALUE_OVERRANGE = 9.9999E+20;
         private const double VALUE_ABNORMAL = 1E+21;
-        private const int VALUE_MEAS_TIMEOUT = 30000;
 
         private bool Loading_flg;
         private bool Start_flg;

@@ -39,7 +39,7 @@ namespace RM3546Application
                         // NullReferenceException.
                         for (int row = 1; row <= CHANNEL_MAX; row++)
                         {
-                            if (Setting_Dgv.Rows[row - 1].Cells[8].Value.ToString() == STR_ON)
+                            if (Setting_Dgv.Rows[row - 1].Cells[(int)SETTING_ATC_COLUMN.ENABLE].Value.ToString() == STR_ON)
                             {
                                 Setting_Dgv.Rows[row - 1].Cells[8].Style.Font = new Font("MS UI Gothic", 14, FontStyle.Bold);
                             }
@@ -144,7 +144,7 @@ namespace RM3546Application
 
                     // This reads row channel-1 directly, so it assumes rows are in channel order
                     // starting at 1.
-                    Setting_Switch_Gbx_Visible(Setting_Dgv.Rows[channel - 1].Cells[8].Value.ToString());
+                    Setting_Switch_Gbx_Visible(Setting_Dgv.Rows[channel - 1].Cells[(int)SETTING_ATC_COLUMN.ENABLE].Value.ToString());
                     this.Setting_Dgv.CurrentCellChanged += new EventHandler(Setting_Dgv_CurrentCellChanged);
                     break;
                 case (int)MODE.TCR:

@@ -32,7 +32,7 @@ namespace RM3546Application
             }
 
             // 表示
-            Setting_Dgv_Set_Value(channel, 8, atc_state, other_refresh);
+            Setting_Dgv_Set_Value(channel, (int)SETTING_ATC_COLUMN.ENABLE, atc_state, other_refresh);
 
             // ATC設定が有効であれば、ATCセット内容を表示、無効であれば"-"を表示する。
             if (atc_state == STR_ON)
@@ -55,7 +55,7 @@ namespace RM3546Application
                 comm.SendQueryMsg(":ATC:RANG:AUTO?");
                 if (comm.RcvMsg == STR_ON)
                 {
-                    Setting_Dgv_Set_Value(channel, 13, "AUTO", other_refresh);
+                    Setting_Dgv_Set_Value(channel, (int)SETTING_ATC_COLUMN.RANGE, "AUTO", other_refresh);
                 }
                 else
                 {
@@ -64,12 +64,12 @@ namespace RM3546Application
                     comm.SendQueryMsg(":ATC:RANG?");
                     // The reply is parsed as a number before conversion, so "1E+3" and "1000" give
                     // the same text.
-                    Setting_Dgv_Set_Value(channel, 13, Convert_Range_Exp_to_String(Double.Parse(comm.RcvMsg)), other_refresh);
+                    Setting_Dgv_Set_Value(channel, (int)SETTING_ATC_COLUMN.RANGE, Convert_Range_Exp_to_String(Double.Parse(comm.RcvMsg)), other_refresh);
                 }
 
                 // 要求 ATC設定辞書：サンプリングレート
                 comm.SendQueryMsg(":ATC:RATE?");
-                Setting_Dgv_Set_Value(channel, 14, comm.RcvMsg, other_refresh);
+                Setting_Dgv_Set_Value(channel, (int)SETTING_ATC_COLUMN.RATE, comm.RcvMsg, other_refresh);
 
                 // 要求 ATC設定辞書：平均化機能
                 comm.SendQueryMsg(":ATC:AVER:STAT?");
@@ -94,8 +94,8 @@ namespace RM3546Application
                 Setting_Dgv_Set_Value(channel, 11, "-", other_refresh);
                 Setting_Dgv_Set_Value(channel, 10, "-", other_refresh);
                 Setting_Dgv_Set_Value(channel, 12, "-", other_refresh);
-                Setting_Dgv_Set_Value(channel, 14, "-", other_refresh);
-                Setting_Dgv_Set_Value(channel, 13, "-", other_refresh);
+                Setting_Dgv_Set_Value(channel, (int)SETTING_ATC_COLUMN.RATE, "-", other_refresh);
+                Setting_Dgv_Set_Value(channel, (int)SETTING_ATC_COLUMN.RANGE, "-", other_refresh);
                 Setting_Dgv_Set_Value(channel, COLUMN_SETTING_ATC_AVERAGE, "-", other_refresh);
             }
         }
@@ -408,10 +408,10 @@ namespace RM3546Application
                     Setting_Lab_MUX2_DELAY_VALUE_ms.Enabled = true;
                 }
                 comm.SendQueryMsg(":TRIG:DEL?");
-                // The instrument delay is multiplied by MAX_MEAS_NUM before display. A change that
-                // writes the value back must divide by the same constant.
-                Setting_Num_DELAY_VALUE.Value = Decimal.Parse(comm.RcvMsg) * MAX_MEAS_NUM;
-                Setting_Num_MUX2_DELAY_VALUE.Value = Decimal.Parse(comm.RcvMsg) * MAX_MEAS_NUM;
+                // The instrument delay is in seconds and the boxes show ms. A change that writes the
+                // value back divides by 1000.
+                Setting_Num_DELAY_VALUE.Value = Decimal.Parse(comm.RcvMsg) * 1000;
+                Setting_Num_MUX2_DELAY_VALUE.Value = Decimal.Parse(comm.RcvMsg) * 1000;
 
                 // 要求 通常時設定辞書：平均化機能
                 comm.SendQueryMsg(":CALC:AVER:STAT?");
@@ -707,8 +707,8 @@ namespace RM3546Application
                         Setting_Lab_ATC_DELAY_VALUE_ms.Enabled = true;
                     }
                     comm.SendQueryMsg(":ATC:DEL?");
-                    // The same MAX_MEAS_NUM factor as the normal delay applies here.
-                    Setting_Num_ATC_DELAY_VALUE.Value = Decimal.Parse(comm.RcvMsg) * MAX_MEAS_NUM;
+                    // The same seconds-to-ms factor as the normal delay applies here.
+                    Setting_Num_ATC_DELAY_VALUE.Value = Decimal.Parse(comm.RcvMsg) * 1000;
 
                     // 要求 ATC設定辞書：平均化機能
                     comm.SendQueryMsg(":ATC:AVER:STAT?");

@@ -654,11 +654,11 @@ namespace RM3546Application
                     TCR_Dgv_Result.Rows[row].Cells[(int)DGV_RESULT_HEADER.CH].Value = ch.ToString("D2");
                     DataGridViewCheckBoxCell cell = new DataGridViewCheckBoxCell();
                     cell.ValueType = typeof(bool);
-                    // Every result row starts with the judge box checked.
+                    // Every result row starts with the select box checked.
                     cell.Value = true;
-                    TCR_Dgv_Result.Rows[row].Cells[(int)DGV_RESULT_HEADER.JUDGE] = cell;
+                    TCR_Dgv_Result.Rows[row].Cells[(int)DGV_RESULT_HEADER.SELECT] = cell;
                     // 14 pt: a 16 pt bold line is taller than the 27-px row, and Mono then draws nothing.
-                    TCR_Dgv_Result.Rows[row].Cells[(int)DGV_RESULT_HEADER.CORRECTED_RESISTANCE].Style.Font = new System.Drawing.Font("MS UI Gothic", 14, System.Drawing.FontStyle.Bold); // 補正後溶接平均抵抗値
+                    TCR_Dgv_Result.Rows[row].Cells[(int)DGV_RESULT_HEADER.TEMPCOEF].Style.Font = new System.Drawing.Font("MS UI Gothic", 14, System.Drawing.FontStyle.Bold);
                 }
             }
             // 一時的に結果テーブルのCurrentCellChangedイベントを復活

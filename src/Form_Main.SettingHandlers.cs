@@ -1100,7 +1100,7 @@ namespace RM3546Application
             comm.SendMsg(":ATC:TCON:DELT:PAR " + set_atc_r1 + "," + set_atc_t1 + "," + set_atc_tcr);
 
             // update Load_Channel_Setting
-            if (Setting_Dgv.Rows[Setting_Selected_CH - 1].Cells[8].Value.ToString() == STR_ON)
+            if (Setting_Dgv.Rows[Setting_Selected_CH - 1].Cells[(int)SETTING_ATC_COLUMN.ENABLE].Value.ToString() == STR_ON)
             {
                 // Table columns 9 to 12 hold the ATC TERM, T1, R1 and TCR; they are written only
                 // when column 8 shows ATC on for the selected channel.
@@ -1334,7 +1334,7 @@ namespace RM3546Application
             }
 
             // update
-            if (Setting_Dgv.Rows[Setting_Selected_CH - 1].Cells[8].Value.ToString() == STR_ON)
+            if (Setting_Dgv.Rows[Setting_Selected_CH - 1].Cells[(int)SETTING_ATC_COLUMN.ENABLE].Value.ToString() == STR_ON)
             {
                 Setting_Dgv_Set_Value(Setting_Selected_CH, 9, Setting_Cbx_ATC_TERM_UNIT.Text + "," + Setting_Num_ATC_TERM_A.Value.ToString() + "," + Setting_Num_ATC_TERM_B.Value.ToString(), true);
             }

@@ -212,7 +212,7 @@ namespace RM3546Application
 
         /// <summary>
         /// Shared by both detail panels: shows a hand cursor while the pointer is over the title
-        /// area, x 10 to 65 and y 3 to COLUMN_SETTING_ATC_AVERAGE, and the default cursor anywhere
+        /// area, x 10 to 65 and y 3 to 15, and the default cursor anywhere
         /// else. The bounds must match the click handlers or the hand cursor and the clickable area
         /// drift apart.
         /// </summary>
@@ -226,9 +226,7 @@ namespace RM3546Application
             // 該当箇所にマウス有り
             if(10 <= me.Location.X && me.Location.X <= 65)
             {
-                // The bottom edge reuses COLUMN_SETTING_ATC_AVERAGE, so changing that constant
-                // also moves the clickable title area on both detail panels.
-                if(3 <= me.Location.Y && me.Location.Y <= COLUMN_SETTING_ATC_AVERAGE)
+                if(3 <= me.Location.Y && me.Location.Y <= 15)
                 {
                     // 変化があった場合カーソル変更
                     if (Cursor.Current != Cursors.Hand)
@@ -258,7 +256,7 @@ namespace RM3546Application
             // 該当箇所クリック
             if(10 <= me.Location.X && me.Location.X <= 65)
             {
-                if (3 <= me.Location.Y && me.Location.Y <= COLUMN_SETTING_ATC_AVERAGE)
+                if (3 <= me.Location.Y && me.Location.Y <= 15)
                 {
                     // The flag passed here is the opposite of the one in the ATC handler, so the
                     // two titles drive the same toggle from each side.
@@ -274,7 +272,7 @@ namespace RM3546Application
             // 該当箇所クリック
             if (10 <= me.Location.X && me.Location.X <= 65)
             {
-                if (3 <= me.Location.Y && me.Location.Y <= COLUMN_SETTING_ATC_AVERAGE)
+                if (3 <= me.Location.Y && me.Location.Y <= 15)
                 {
                     Setting_Switch_Gbx_Detail_Visible(true);
                 }

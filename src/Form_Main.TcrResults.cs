@@ -19,9 +19,9 @@ namespace RM3546Application
             for (int i = 1; i <= CHANNEL_MAX; i++)
             {
                 // A channel is listed only when its enable checkbox (column 1) is ticked and
-                // column 8 holds STR_ON. Cells[8] is read with ToString(), so a null value there
-                // throws.
-                if (Convert.ToBoolean(Setting_Dgv.Rows[i - 1].Cells[1].Value) && Setting_Dgv.Rows[i - 1].Cells[8].Value.ToString() == STR_ON)
+                // its A-TC set column holds STR_ON. That cell is read with ToString(), so a null value
+                // there throws.
+                if (Convert.ToBoolean(Setting_Dgv.Rows[i - 1].Cells[1].Value) && Setting_Dgv.Rows[i - 1].Cells[(int)SETTING_ATC_COLUMN.ENABLE].Value.ToString() == STR_ON)
                 {
                     int j = TCR_Dgv_Measure.Rows.Add();
                     // Setting columns 1 and 8 are skipped when copying, and the ATC average column

@@ -201,7 +201,7 @@ namespace RM3546Application
             foreach (DataGridViewRow row in TCR_Dgv_Result.Rows)
             {
                 int ch = int.Parse(row.Cells[(int)DGV_RESULT_HEADER.CH].Value.ToString());
-                if (all ? !(bool)row.Cells[(int)DGV_RESULT_HEADER.JUDGE].Value : ch != TCR_Selected_CH)
+                if (all ? !(bool)row.Cells[(int)DGV_RESULT_HEADER.SELECT].Value : ch != TCR_Selected_CH)
                 {
                     continue;
                 }

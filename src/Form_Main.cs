@@ -106,7 +106,7 @@ namespace RM3546Application
             }
 
             Setting_DGV_Init();
-            Setting_Switch_Gbx_Visible(this.Setting_Dgv.Rows[0].Cells[(int)Setting_DGV_Header.RANGE_CENTER].Value.ToString());
+            Setting_Switch_Gbx_Visible(this.Setting_Dgv.Rows[0].Cells[(int)SETTING_ATC_COLUMN.ENABLE].Value.ToString());
             Setting_Content_Add_Event();
             // Shows and then hides the detail group, which leaves it hidden.
             Setting_Switch_Gbx_Detail_Visible(true);
