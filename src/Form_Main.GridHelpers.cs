@@ -246,7 +246,7 @@ namespace RM3546Application
                     sf.Alignment = align;
                     sf.LineAlignment = StringAlignment.Center;
                     int width = 0;
-                    int temp = 0;
+                    int mergedCount = 0;
                     // The rectangle of the first column is the anchor; its width is kept and the
                     // widths of the other merged columns are added to it.
                     Rectangle r1 = dgv.GetCellDisplayRectangle(startColumn, -1, false);
@@ -257,9 +257,9 @@ namespace RM3546Application
                         dgv.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.BottomCenter;
                         if (startColumn != i)
                         {
-                            temp += 1;
+                            mergedCount += 1;
                             // The drawing runs once, when the loop reaches the last merged column.
-                            if (mergeNum == temp + 1)
+                            if (mergeNum == mergedCount + 1)
                             {
                                 for (int j = startColumn; j < startColumn + mergeNum; j++)
                                 {
@@ -284,7 +284,6 @@ namespace RM3546Application
                                 // The caption covers only the top half of the header, for example 19
                                 // for a 40-high header.
                                 r1.Height = dgv.ColumnHeadersHeight / 2 - 1;
-                                r1.X = r1.X;
                                 r1.Y += 1;
                                 using (Pen pen = new Pen(dgv.GridColor)) e.Graphics.DrawRectangle(pen, r1);
                                 using (SolidBrush brush = new SolidBrush(dgv.ColumnHeadersDefaultCellStyle.SelectionForeColor)) e.Graphics.FillRectangle(brush, r1);
@@ -293,7 +292,7 @@ namespace RM3546Application
                         }
                         else
                         {
-                            temp = 0;
+                            mergedCount = 0;
                         }
                     }
                 }
@@ -327,7 +326,7 @@ namespace RM3546Application
                     // A zero height means the cell is scrolled out of view, so nothing is drawn.
                     if (r1.Height == 0)
                         return;
-                    bool selected_flag = dgv.Rows[rowindex].Selected ? true : false;
+                    bool selected_flag = dgv.Rows[rowindex].Selected;
                     dgv.Rows[rowindex].Cells[columnindex].Style.Alignment = DataGridViewContentAlignment.BottomCenter;
                     Color temp_color = dgv.Rows[rowindex].Cells[columnindex].Style.SelectionForeColor;
                     if (selected_flag)   // If cells are selected
@@ -552,20 +551,20 @@ namespace RM3546Application
         private void Setting_DGV_Init()
         {
             // Set Row 1 ~ Row CHANNEL_MAX Value
-            for (int temp = 1; temp <= CHANNEL_MAX; temp++)
+            for (int i = 1; i <= CHANNEL_MAX; i++)
             {
                 // Rows.Add returns a zero-based index, so adding 1 gives the one-based channel
                 // number that the row setters expect.
-                int rIdx = this.Setting_Dgv.Rows.Add() + 1;
+                int channel = this.Setting_Dgv.Rows.Add() + 1;
                 // The status column needs a checkbox cell with a bool value before the row is
                 // filled, because Setting_Dgv_Set_Value writes true or false into it.
                 DataGridViewCheckBoxCell cell = new DataGridViewCheckBoxCell();
                 cell.ValueType = typeof(bool);
                 cell.Value = false;
-                this.Setting_Dgv.Rows[rIdx - 1].Cells[1] = cell;
+                this.Setting_Dgv.Rows[channel - 1].Cells[1] = cell;
                 // Reading each row switches the instrument channel, so the instrument is sent back
                 // to channel 1 afterwards.
-                Setting_Dgv_Set_Row_Value(rIdx, true, false);
+                Setting_Dgv_Set_Row_Value(channel, true, false);
             }
             if (comm != null)
                 comm.SendMsg(":CH 1");

@@ -529,7 +529,7 @@ namespace RM3546Application
             int loaded_ch = Setting_Selected_CH;
             string typeSetting = "";
             string fileName = "";
-            bool loadedAll = false;
+            bool load_success = false;
             bool canceled = false;
 
             if (Setting_Rbtn_Load_all.Checked) flg_all = true;
@@ -755,23 +755,23 @@ namespace RM3546Application
                     // channel's line. For the last channel, the block runs to the end of the
                     // array.
                     bool processing = false;
-                    for (int ch = 0; ch < ch_settings.Length; ch++)
+                    for (int i = 0; i < ch_settings.Length; i++)
                     {
-                        if (ch_settings[ch] == ":CH "+loaded_ch)
+                        if (ch_settings[i] == ":CH "+loaded_ch)
                         {
                             processing = true;
                             continue;
                         }
-                        else if (ch_settings[ch] == ":CH " + (loaded_ch + 1))
+                        else if (ch_settings[i] == ":CH " + (loaded_ch + 1))
                         {
                             break;
                         }
                         if (processing)
                         {
-                            comm.SendMsg(ch_settings[ch]);
+                            comm.SendMsg(ch_settings[i]);
 
                             // 5回に1回*OPC?でスレーブ機に処理を行わせながら送信完了信号を取る
-                            if (ch % 5 == 0)
+                            if (i % 5 == 0)
                                 comm.SendQueryMsg("*OPC?");
                         }
                     }
@@ -833,7 +833,7 @@ namespace RM3546Application
                 comm.SendQueryMsg("*ESR?");
                 if (comm.RcvMsg == "0")
                 {
-                    loadedAll = true;
+                    load_success = true;
                 }
 
                 return;
@@ -849,7 +849,7 @@ namespace RM3546Application
 
                 // Priority is success first, then a silent cancel, and otherwise the failure
                 // message.
-                if (loadedAll)
+                if (load_success)
                 {
                     MessageBox.Show(new Form() { TopMost = true }, Resources.Msg_Load_Complete);
                 }

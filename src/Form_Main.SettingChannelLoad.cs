@@ -46,10 +46,10 @@ namespace RM3546Application
                 // The reply is split on commas and read by position. Index 0 goes to column 11,
                 // index 1 to column 10 and index 2 to column 12, so the column order differs from
                 // the reply order. A reply with fewer than three fields throws.
-                string[] atcset_core_list = comm.RcvMsg.Split(',');
-                Setting_Dgv_Set_Value(channel, 11, atcset_core_list[0], other_refresh);
-                Setting_Dgv_Set_Value(channel, 10, atcset_core_list[1], other_refresh);
-                Setting_Dgv_Set_Value(channel, 12, atcset_core_list[2], other_refresh);
+                string[] delta_temperature_list = comm.RcvMsg.Split(',');
+                Setting_Dgv_Set_Value(channel, 11, delta_temperature_list[0], other_refresh);
+                Setting_Dgv_Set_Value(channel, 10, delta_temperature_list[1], other_refresh);
+                Setting_Dgv_Set_Value(channel, 12, delta_temperature_list[2], other_refresh);
 
                 // 要求 ATC設定辞書：レンジ
                 comm.SendQueryMsg(":ATC:RANG:AUTO?");
@@ -369,7 +369,7 @@ namespace RM3546Application
                 }
                 else
                 {
-                    Setting_Num_DT_R1.Maximum = new Decimal(new int[] { 9999999, 0, 0, 196608 });
+                    Setting_Num_DT_R1.Maximum = 9999.999m;
                 }
                 Setting_Num_DT_R1.Value = Convert.ToDecimal(r1_value); // 値をセット。値の変更時に単位もチェックされる。
                 Setting_Num_DT_T1.Value = Decimal.Parse(delta_temperature_list[1]);
@@ -381,7 +381,7 @@ namespace RM3546Application
                 }
                 else
                 {
-                    Setting_Num_MUX2_DT_R1.Maximum = new Decimal(new int[] { 9999999, 0, 0, 196608 });
+                    Setting_Num_MUX2_DT_R1.Maximum = 9999.999m;
                 }
                 Setting_Num_MUX2_DT_R1.Value = Convert.ToDecimal(r1_value); // 値をセット。値の変更時に単位もチェックされる。
                 Setting_Num_MUX2_DT_T1.Value = Decimal.Parse(delta_temperature_list[1]);
@@ -588,7 +588,7 @@ namespace RM3546Application
                     }
                     else
                     {
-                        Setting_Num_ATC_R1.Maximum = new Decimal(new int[] { 9999999, 0, 0, 196608 });
+                        Setting_Num_ATC_R1.Maximum = 9999.999m;
                     }
                     Setting_Num_ATC_R1.Value = Convert.ToDecimal(Convert_R1_to_String(r1, outputUnit: false)); // 値をセット。値の変更時に単位もチェックされる。
                     Setting_Num_ATC_T1.Value = Decimal.Parse(delta_temperature_list[1]);

@@ -485,11 +485,11 @@ namespace RM3546Application
             // send SCPI Command
             if (Setting_Cbx_ATC_ATCSET_STATE.Text == STR_ON)
             {
-                comm.SendMsg(":HOLD:AUTO " + Setting_Cbx_MUX2_AUTOHOLD.Text.ToString());
+                comm.SendMsg(":HOLD:AUTO " + Setting_Cbx_MUX2_AUTOHOLD.Text);
             }
             else
             {
-                comm.SendMsg(":HOLD:AUTO " + Setting_Cbx_AUTOHOLD.Text.ToString());
+                comm.SendMsg(":HOLD:AUTO " + Setting_Cbx_AUTOHOLD.Text);
             }
 
             // update Load_Channel_Setting
@@ -509,11 +509,11 @@ namespace RM3546Application
             // send SCPI Command
             if (Setting_Cbx_ATC_ATCSET_STATE.Text == STR_ON)
             {
-                comm.SendMsg(":CALC:SCAL:STAT " + Setting_Cbx_MUX2_SCALING_STATE.Text.ToString());
+                comm.SendMsg(":CALC:SCAL:STAT " + Setting_Cbx_MUX2_SCALING_STATE.Text);
             }
             else
             {
-                comm.SendMsg(":CALC:SCAL:STAT " + Setting_Cbx_SCALING_STATE.Text.ToString());
+                comm.SendMsg(":CALC:SCAL:STAT " + Setting_Cbx_SCALING_STATE.Text);
             }
 
             // update Load_Channel_Setting

@@ -78,7 +78,7 @@ namespace RM3546Application
         /// its completion time in the slot [channel-1, MEAS_NUM_TCR, order]. It returns false on
         /// user abort or a failed switch. It throws on timeout, over-range or abnormal values.
         /// </summary>
-        private bool Get_Measurement_Value_TCR(int channel, int measMode, int order = 0)
+        private bool Get_Measurement_Value_TCR(int channel, int measPart, int order = 0)
         {
             // Checked first so that no switching or instrument traffic starts after the user has
             // aborted.
@@ -93,15 +93,15 @@ namespace RM3546Application
             int ch = channel - 1;
             int num = MEAS_NUM_TCR;
 
-            if (!Switch_Setting(channel, measMode, false)) { return false; }
+            if (!Switch_Setting(channel, measPart, false)) { return false; }
 
             // Set averaging count
             int average;
             // The thermistor has a single averaging setting for all channels. The other parts use
             // per-channel, per-part settings.
-            if (measMode == MEAS_PART_THERMISTOR)
+            if (measPart == MEAS_PART_THERMISTOR)
             {
-                /// ザーミスタ計測設定
+                // ザーミスタ計測設定
                 if (thermistorParameter.flg_average)
                 {
                     average = thermistorParameter.average_num;
@@ -113,10 +113,10 @@ namespace RM3546Application
             }
             else
             {
-                /// 抵抗計測・温度計測設定
-                if (channelParameter.flg_average[ch, measMode])
+                // 抵抗計測・温度計測設定
+                if (channelParameter.flg_average[ch, measPart])
                 {
-                    average = channelParameter.average_num[ch, measMode];
+                    average = channelParameter.average_num[ch, measPart];
                 }
                 else
                 {
@@ -130,7 +130,7 @@ namespace RM3546Application
             // the calculation methods needs the delay actually applied, not the configured one.
             // The thermistor is read on the resistance side, so it uses the WELDING (resistance)
             // AOVC and auto-delay flags.
-            if (measMode == MEAS_PART_THERMISTOR)
+            if (measPart == MEAS_PART_THERMISTOR)
             {
                 // Set delay time
                 delay_time = thermistorParameter.delay_time[ch, order];
@@ -160,25 +160,25 @@ namespace RM3546Application
             else
             {
                 // Set delay time
-                delay_time = channelParameter.delay_time[ch, measMode, order];
+                delay_time = channelParameter.delay_time[ch, measPart, order];
 
                 // Calculate delay time
-                if (channelParameter.flg_aovc[ch, measMode])
+                if (channelParameter.flg_aovc[ch, measPart])
                 {
                     // Same rule as for the thermistor, applied per part. A 100 ms delay becomes
                     // 200 unless auto delay is on with a fixed range above 1000.
-                    if (!channelParameter.flg_delay_auto[ch, measMode]) { delay_time *= 2.0; }
-                    else if (channelParameter.range[ch, measMode] == "AUTO") { delay_time *= 2.0; }
-                    else if (double.Parse(channelParameter.range[ch, measMode]) <= 1000) { delay_time *= 2.0; }
+                    if (!channelParameter.flg_delay_auto[ch, measPart]) { delay_time *= 2.0; }
+                    else if (channelParameter.range[ch, measPart] == "AUTO") { delay_time *= 2.0; }
+                    else if (double.Parse(channelParameter.range[ch, measPart]) <= 1000) { delay_time *= 2.0; }
                 }
                 // "RES:AOVC" is OFF
                 else
                 {
                     // A fixed 500 ms is used for an auto range with AOVC off, as for the
                     // thermistor.
-                    if (channelParameter.range[ch, measMode] == "AUTO") { delay_time = 500.0; }
+                    if (channelParameter.range[ch, measPart] == "AUTO") { delay_time = 500.0; }
                 }
-                channelParameter.real_delay_time[ch, measMode, order] = delay_time;
+                channelParameter.real_delay_time[ch, measPart, order] = delay_time;
             }
 
             // If the trigger type is external
@@ -198,7 +198,7 @@ namespace RM3546Application
             if (comm.RcvMsg == STR_MSG_TIMEOUT) { throw new Exception(Properties.Resources.Msg_Exception_Timeout + "\r\nCH" + channel.ToString("D2")); }
             if (comm.RcvMsg == STR_MSG_ABORT) { return false; }
 
-            switch (measMode)
+            switch (measPart)
             {
                 case ((int)GlobalData.MeasurePart.TEMPORARY):
                     // The stopwatch time is taken right after the reply arrives and serves as the
@@ -228,7 +228,7 @@ namespace RM3546Application
             }
 
             // Get current RANGE value when RANGE:AUTO
-            if (measMode == MEAS_PART_THERMISTOR)
+            if (measPart == MEAS_PART_THERMISTOR)
             {
                 // With an auto range the range actually chosen is only known after the reading. It
                 // is queried so that the delay, internal wait and integration time used for the
@@ -277,37 +277,37 @@ namespace RM3546Application
             {
                 // Same post-reading range update for the temporary and welded parts, each with
                 // its own auto-delay and AOVC flags, as Switch_Setting set them for the reading.
-                if (channelParameter.range[ch, measMode] == "AUTO")
+                if (channelParameter.range[ch, measPart] == "AUTO")
                 {
                     comm.SendQueryMsg(":RES:RANG?", 3000L, false);
-                    if (channelParameter.flg_delay_auto[ch, measMode])
+                    if (channelParameter.flg_delay_auto[ch, measPart])
                     {
-                        channelParameter.delay_time[ch, measMode, order]
+                        channelParameter.delay_time[ch, measPart, order]
                             = Get_Preset_Delay(
                                 comm.RcvMsg,
                                 channelParameter.flg_meascurr_high[ch],
-                                channelParameter.flg_aovc[ch, measMode],
+                                channelParameter.flg_aovc[ch, measPart],
                                 channelParameter.flg_100M_prec[ch]);
 
-                        if (channelParameter.flg_aovc[ch, measMode])
+                        if (channelParameter.flg_aovc[ch, measPart])
                         {
-                            channelParameter.real_delay_time[ch, measMode, order] = channelParameter.delay_time[ch, measMode, order] * 2.0;
+                            channelParameter.real_delay_time[ch, measPart, order] = channelParameter.delay_time[ch, measPart, order] * 2.0;
                         }
                         else
                         {
-                            channelParameter.real_delay_time[ch, measMode, order] = channelParameter.delay_time[ch, measMode, order];
+                            channelParameter.real_delay_time[ch, measPart, order] = channelParameter.delay_time[ch, measPart, order];
                         }
                     }
 
-                    channelParameter.wait_time[ch, measMode, order]
+                    channelParameter.wait_time[ch, measPart, order]
                         = Get_Internal_Wait(
                             comm.RcvMsg,
                             channelParameter.flg_meascurr_high[ch],
                             channelParameter.flg_100M_prec[ch]);
 
-                    channelParameter.integral_time[ch, measMode, order]
+                    channelParameter.integral_time[ch, measPart, order]
                         = Get_Integral_Time(
-                            channelParameter.speed[ch, measMode],
+                            channelParameter.speed[ch, measPart],
                             comm.RcvMsg);
                 }
             }
@@ -526,7 +526,7 @@ namespace RM3546Application
                 - weld_avg_num * (long)(channelParameter.integral_time[ch, (int)GlobalData.MeasurePart.WELDING, 0]);
             // The four thermistor slots match the measuring order: 0 and 1 around the temporary
             // part, 2 and 3 around the welded part.
-            for (i = 0; i < 4; i++) { 
+            for (i = 0; i < (int)THERMISTOR.ME; i++) { 
                 thermistorMeas.start_time_ms[ch, num, i] 
                     = thermistorMeas.end_time_ms[ch, num, i] 
                       - (long)((thermistor_avg_num - 0.5) * (thermistorParameter.real_delay_time[ch, i] + thermistorParameter.wait_time[ch, i]))
@@ -537,7 +537,7 @@ namespace RM3546Application
             tempMeas.end_time_s[ch, num, 0] = tempMeas.end_time_ms[ch, num, 0] * 0.001;
             weldingMeas.start_time_s[ch, num, 0] = weldingMeas.start_time_ms[ch, num, 0] * 0.001;
             weldingMeas.end_time_s[ch, num, 0] = weldingMeas.end_time_ms[ch, num, 0] * 0.001;
-            for (i = 0; i < 4; i++)
+            for (i = 0; i < (int)THERMISTOR.ME; i++)
             {
                 thermistorMeas.start_time_s[ch, num, i] = thermistorMeas.start_time_ms[ch, num, i] * 0.001;
                 thermistorMeas.end_time_s[ch, num, i] = thermistorMeas.end_time_ms[ch, num, i] * 0.001;
@@ -556,7 +556,7 @@ namespace RM3546Application
             #endregion
 
             #region Temperature calculation
-            for (i = 0; i < 4; i++)
+            for (i = 0; i < (int)THERMISTOR.ME; i++)
             {
                 // The beta equation, with 25 °C as the reference, is 1/T = 1/298.15 - ln(R25 / R)
                 // / B in kelvin. For example, R = R25 gives 298.15 K, which is 25 °C after the

@@ -108,10 +108,10 @@ namespace RM3546Application
         /// settings are put back whatever the part. Returns false when the instrument does not
         /// confirm, or on abort.
         /// </summary>
-        private bool Switch_Setting(int channel, int measMode, bool restore)
+        private bool Switch_Setting(int channel, int measPart, bool restore)
         {
             int ch = channel - 1;
-            int part = restore ? (int)GlobalData.MeasurePart.WELDING : measMode;
+            int part = restore ? (int)GlobalData.MeasurePart.WELDING : measPart;
             int own = (part == MEAS_PART_THERMISTOR) ? (int)GlobalData.MeasurePart.WELDING : part;
             string term, range, speed;
             bool average;

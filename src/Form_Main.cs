@@ -134,10 +134,10 @@ namespace RM3546Application
             this.channelParameter.wait_time = new double[CHANNEL_MAX, 2, 2];
             this.channelParameter.integral_time = new double[CHANNEL_MAX, 2, 2];
             this.channelParameter.average_num = new int[CHANNEL_MAX, 2];
-            this.thermistorParameter.delay_time = new double[CHANNEL_MAX, 4];
-            this.thermistorParameter.real_delay_time = new double[CHANNEL_MAX, 4];
-            this.thermistorParameter.wait_time = new double[CHANNEL_MAX, 4];
-            this.thermistorParameter.integral_time = new double[CHANNEL_MAX, 4];
+            this.thermistorParameter.delay_time = new double[CHANNEL_MAX, (int)THERMISTOR.ME];
+            this.thermistorParameter.real_delay_time = new double[CHANNEL_MAX, (int)THERMISTOR.ME];
+            this.thermistorParameter.wait_time = new double[CHANNEL_MAX, (int)THERMISTOR.ME];
+            this.thermistorParameter.integral_time = new double[CHANNEL_MAX, (int)THERMISTOR.ME];
 
             TCR_DGV_Init();
             TCR_Content_Add_Event();
@@ -413,7 +413,7 @@ namespace RM3546Application
                     {
                         if (this.CH_TCR_Meas[ch - 1])
                         {
-                            if (this.Switch_Setting(ch, (int)MODE.TCR, true) == false)
+                            if (this.Switch_Setting(ch, (int)GlobalData.MeasurePart.WELDING, true) == false)
                             {
                                 break;
                             }
