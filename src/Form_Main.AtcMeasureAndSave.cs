@@ -330,17 +330,17 @@ namespace RM3546Application
             Application.DoEvents();
 
             // 測定値取得
-            int _selected_CH = channel - 1;
-            int _MEAS_NUM = MEAS_NUM_ATC;
+            int ch = channel - 1;
+            int num = MEAS_NUM_ATC;
 
-            if (atcResult.flg_atc[_selected_CH])
+            if (atcResult.flg_atc[ch])
             {
                 // The timeout covers both halves of an ATC reading: the temperature part (ATC
                 // delay + 5000 ms per average, doubled) plus the resistance part (delay + 5000 ms
                 // per average). Example: ATC delay 100, ATC average 2, delay 50, average 4 gives
                 // 5100*2*2 + 5050*4 = 40600 ms. The casts to long keep the product from
                 // overflowing int.
-                comm.SendQueryMsg(":ATC:READ? ALL", (long)(5000 + atcResult.atc_delay_time[_selected_CH]) * atcResult.atc_average_num[_selected_CH] * 2 + (long)(5000 + atcResult.delay_time[_selected_CH]) * atcResult.average_num[_selected_CH], false); // 最大の計測時間を算出＋5秒
+                comm.SendQueryMsg(":ATC:READ? ALL", (long)(5000 + atcResult.atc_delay_time[ch]) * atcResult.atc_average_num[ch] * 2 + (long)(5000 + atcResult.delay_time[ch]) * atcResult.average_num[ch], false); // 最大の計測時間を算出＋5秒
 
                 if (comm.RcvMsg == STR_MSG_TIMEOUT)
                 {
@@ -354,15 +354,15 @@ namespace RM3546Application
                 // The ATC reply is comma separated; fields 1, 2, 5, 6 and 7 are read by position,
                 // so a reply with fewer than eight fields throws IndexOutOfRange, which
                 // Exec_Measure_ATC catches and turns into an abort.
-                var pilot = comm.RcvMsg.Split(',');
+                var fields = comm.RcvMsg.Split(',');
                 // All results for one trigger go into column MEAS_NUM_ATC, which is only advanced
                 // after every selected channel has been read, so every channel of one trigger
                 // shares the same index.
-                atcResult.mdata_temp[_selected_CH, _MEAS_NUM] = double.Parse(pilot[1]);
-                atcResult.temperature_temp[_selected_CH, _MEAS_NUM] = double.Parse( pilot[2]);
-                atcResult.atc_resistance[_selected_CH, _MEAS_NUM] = double.Parse( pilot[5]);
-                atcResult.mdata_measure[_selected_CH, _MEAS_NUM] = double.Parse( pilot[6]);
-                atcResult.temperature_measure[_selected_CH, _MEAS_NUM] = double.Parse( pilot[7]);
+                atcResult.mdata_temp[ch, num] = double.Parse(fields[1]);
+                atcResult.temperature_temp[ch, num] = double.Parse( fields[2]);
+                atcResult.atc_resistance[ch, num] = double.Parse( fields[5]);
+                atcResult.mdata_measure[ch, num] = double.Parse( fields[6]);
+                atcResult.temperature_measure[ch, num] = double.Parse( fields[7]);
             }
             else
             {
@@ -370,11 +370,11 @@ namespace RM3546Application
                 // :READ? is sent.
                 if (Get_Trigger_Type((int)MODE.ATC) == (int)TRIG.EXT)
                 {
-                    comm.SendQueryMsg(":READ?;*TRG", (long)(5000 + atcResult.delay_time[_selected_CH]) * atcResult.average_num[_selected_CH], false);
+                    comm.SendQueryMsg(":READ?;*TRG", (long)(5000 + atcResult.delay_time[ch]) * atcResult.average_num[ch], false);
                 }
                 else
                 {
-                    comm.SendQueryMsg(":READ?", (long)(5000 + atcResult.delay_time[_selected_CH]) * atcResult.average_num[_selected_CH], false);
+                    comm.SendQueryMsg(":READ?", (long)(5000 + atcResult.delay_time[ch]) * atcResult.average_num[ch], false);
                 }
 
                 if (comm.RcvMsg == STR_MSG_TIMEOUT)
@@ -388,14 +388,14 @@ namespace RM3546Application
                 }
                 // Without ATC the reply is a single value and only mdata_measure is filled; the
                 // other arrays keep whatever they held at this index.
-                atcResult.mdata_measure[_selected_CH, _MEAS_NUM] = double.Parse(comm.RcvMsg);
+                atcResult.mdata_measure[ch, num] = double.Parse(comm.RcvMsg);
             }
 
             // 測定完了時間の記録
-            atcResult.end_time_ms[_selected_CH, _MEAS_NUM] = sw.ElapsedMilliseconds;
+            atcResult.end_time_ms[ch, num] = sw.ElapsedMilliseconds;
             // The elapsed time is kept in both milliseconds and seconds; the seconds value is what
             // the CSV writes.
-            atcResult.end_time_s[_selected_CH, _MEAS_NUM] = atcResult.end_time_ms[_selected_CH, _MEAS_NUM] * 0.001;
+            atcResult.end_time_s[ch, num] = atcResult.end_time_ms[ch, num] * 0.001;
 
             return true;
         }
@@ -476,7 +476,7 @@ namespace RM3546Application
             }
 
             // 保存
-            int CH, CH_;
+            int ch, ch_index;
             try
             {
                 // Truncates or creates the file first, because everything after this only appends.
@@ -489,15 +489,15 @@ namespace RM3546Application
                 // separated by blank cells, so both halves stay aligned in a spreadsheet.
                 for (int i = 0; i < ATC_Dgv_Measure.Rows.Count; i++)
                 {
-                    CH = int.Parse(ATC_Dgv_Measure.Rows[i].Cells[0].Value.ToString());
-                    CH_ = CH - 1;
+                    ch = int.Parse(ATC_Dgv_Measure.Rows[i].Cells[0].Value.ToString());
+                    ch_index = ch - 1;
 
-                    File.AppendAllText(sfd.FileName, "CH" + "," + CH.ToString("D2"), Encoding.Default);
+                    File.AppendAllText(sfd.FileName, "CH" + "," + ch.ToString("D2"), Encoding.Default);
                     File.AppendAllText(sfd.FileName, "\r\n", Encoding.Default);
 
                     if (EQUIPMENT_MODEL == MODEL.RM3546)
                     {
-                        if (atcResult.flg_atc[CH_])
+                        if (atcResult.flg_atc[ch_index])
                         {
                             File.AppendAllText(sfd.FileName, "ATC SET" + "," + "ON", Encoding.Default);
                             File.AppendAllText(sfd.FileName, "\r\n", Encoding.Default);
@@ -512,7 +512,7 @@ namespace RM3546Application
                     File.AppendAllText(sfd.FileName, "\r\n", Encoding.Default);
 
                     File.AppendAllText(sfd.FileName, "Measure Setting", Encoding.Default);
-                    if (atcResult.flg_atc[CH_])
+                    if (atcResult.flg_atc[ch_index])
                     {
                         // The padding commas place the temperature setting labels in a fixed
                         // column; changing a count shifts that half of the table.
@@ -522,7 +522,7 @@ namespace RM3546Application
                     File.AppendAllText(sfd.FileName, "\r\n", Encoding.Default);
 
                     File.AppendAllText(sfd.FileName, "TERM" + "," + ATC_Dgv_Measure.Rows[i].Cells[1].Value.ToString(), Encoding.Default);
-                    if (atcResult.flg_atc[CH_])
+                    if (atcResult.flg_atc[ch_index])
                     {
                         File.AppendAllText(sfd.FileName, ",,,", Encoding.Default);
                         File.AppendAllText(sfd.FileName, "TERM" + "," + ATC_Dgv_Measure.Rows[i].Cells[7].Value.ToString(), Encoding.Default);
@@ -534,7 +534,7 @@ namespace RM3546Application
                         // Unit suffixes are stripped from the grid text so the CSV cells hold bare
                         // numbers.
                         File.AppendAllText(sfd.FileName, "T0" + "," + ATC_Dgv_Measure.Rows[i].Cells[2].Value.ToString().Replace(" ᵒ C", ""), Encoding.Default);
-                        if (atcResult.flg_atc[CH_])
+                        if (atcResult.flg_atc[ch_index])
                         {
                             File.AppendAllText(sfd.FileName, ",,,,,", Encoding.Default);
                             File.AppendAllText(sfd.FileName, "T1" + "," + ATC_Dgv_Measure.Rows[i].Cells[8].Value.ToString().Replace(" ᵒ C", ""), Encoding.Default);
@@ -545,7 +545,7 @@ namespace RM3546Application
                     if (EQUIPMENT_MODEL == MODEL.RM3546)
                     {
                         File.AppendAllText(sfd.FileName, "TCRt0" + "," + ATC_Dgv_Measure.Rows[i].Cells[3].Value.ToString().Replace(" ppm/ᵒ C", ""), Encoding.Default);
-                        if (atcResult.flg_atc[CH_])
+                        if (atcResult.flg_atc[ch_index])
                         {
                             File.AppendAllText(sfd.FileName, ",,,,,", Encoding.Default);
                             File.AppendAllText(sfd.FileName, "R1" + "," + ATC_Dgv_Measure.Rows[i].Cells[9].Value.ToString(), Encoding.Default);
@@ -554,7 +554,7 @@ namespace RM3546Application
                     }
 
                     File.AppendAllText(sfd.FileName, "RANGE" + "," + ATC_Dgv_Measure.Rows[i].Cells[4].Value.ToString(), Encoding.Default);
-                    if (atcResult.flg_atc[CH_])
+                    if (atcResult.flg_atc[ch_index])
                     {
                         File.AppendAllText(sfd.FileName, ",,,,,", Encoding.Default);
                         File.AppendAllText(sfd.FileName, "TCRt1" + "," + ATC_Dgv_Measure.Rows[i].Cells[10].Value.ToString().Replace(" ppm/ᵒ C", ""), Encoding.Default);
@@ -562,7 +562,7 @@ namespace RM3546Application
                     File.AppendAllText(sfd.FileName, "\r\n", Encoding.Default);
 
                     File.AppendAllText(sfd.FileName, "SPEED" + "," + ATC_Dgv_Measure.Rows[i].Cells[5].Value.ToString(), Encoding.Default);
-                    if (atcResult.flg_atc[CH_])
+                    if (atcResult.flg_atc[ch_index])
                     {
                         File.AppendAllText(sfd.FileName, ",,,,,", Encoding.Default);
                         File.AppendAllText(sfd.FileName, "RANGE" + "," + ATC_Dgv_Measure.Rows[i].Cells[11].Value.ToString(), Encoding.Default);
@@ -570,14 +570,14 @@ namespace RM3546Application
                     File.AppendAllText(sfd.FileName, "\r\n", Encoding.Default);
 
                     File.AppendAllText(sfd.FileName, "AVERAGE" + "," + ATC_Dgv_Measure.Rows[i].Cells[6].Value.ToString(), Encoding.Default);
-                    if (atcResult.flg_atc[CH_])
+                    if (atcResult.flg_atc[ch_index])
                     {
                         File.AppendAllText(sfd.FileName, ",,,,,", Encoding.Default);
                         File.AppendAllText(sfd.FileName, "SPEED" + "," + ATC_Dgv_Measure.Rows[i].Cells[12].Value.ToString(), Encoding.Default);
                     }
                     File.AppendAllText(sfd.FileName, "\r\n", Encoding.Default);
 
-                    if (atcResult.flg_atc[CH_])
+                    if (atcResult.flg_atc[ch_index])
                     {
                         File.AppendAllText(sfd.FileName, ",,,,,,", Encoding.Default);
                         File.AppendAllText(sfd.FileName, "AVERAGE" + "," + ATC_Dgv_Measure.Rows[i].Cells[13].Value.ToString(), Encoding.Default);
@@ -588,7 +588,7 @@ namespace RM3546Application
                     File.AppendAllText(sfd.FileName, "\r\n", Encoding.Default);
 
                     File.AppendAllText(sfd.FileName, "Measure Part", Encoding.Default);
-                    if (atcResult.flg_atc[CH_])
+                    if (atcResult.flg_atc[ch_index])
                     {
                         File.AppendAllText(sfd.FileName, ",,,,,,", Encoding.Default);
                         File.AppendAllText(sfd.FileName, "Temperature Part", Encoding.Default);
@@ -600,7 +600,7 @@ namespace RM3546Application
                     File.AppendAllText(sfd.FileName, "Time [s]", Encoding.Default);
                     File.AppendAllText(sfd.FileName, ",", Encoding.Default);
                     File.AppendAllText(sfd.FileName, "Measurement resistance [ohm]", Encoding.Default);
-                    if (atcResult.flg_atc[CH_])
+                    if (atcResult.flg_atc[ch_index])
                     {
                         File.AppendAllText(sfd.FileName, ",", Encoding.Default);
                         File.AppendAllText(sfd.FileName, "ATC resistance [ohm]", Encoding.Default);
@@ -608,7 +608,7 @@ namespace RM3546Application
                         File.AppendAllText(sfd.FileName, "Temperature [celsius]", Encoding.Default);
                     }
 
-                    if (atcResult.flg_atc[CH_])
+                    if (atcResult.flg_atc[ch_index])
                     {
                         File.AppendAllText(sfd.FileName, ",,", Encoding.Default);
                         File.AppendAllText(sfd.FileName, "No.", Encoding.Default);
@@ -628,27 +628,27 @@ namespace RM3546Application
                     {
                         File.AppendAllText(sfd.FileName, (j + 1).ToString(), Encoding.Default);
                         File.AppendAllText(sfd.FileName, ",", Encoding.Default);
-                        File.AppendAllText(sfd.FileName, atcResult.end_time_s[CH_, j].ToString(), Encoding.Default);
+                        File.AppendAllText(sfd.FileName, atcResult.end_time_s[ch_index, j].ToString(), Encoding.Default);
                         File.AppendAllText(sfd.FileName, ",", Encoding.Default);
-                        File.AppendAllText(sfd.FileName, atcResult.mdata_measure[CH_, j].ToString(), Encoding.Default);
+                        File.AppendAllText(sfd.FileName, atcResult.mdata_measure[ch_index, j].ToString(), Encoding.Default);
                         File.AppendAllText(sfd.FileName, ",", Encoding.Default);
-                        if (atcResult.flg_atc[CH_])
+                        if (atcResult.flg_atc[ch_index])
                         {
-                            File.AppendAllText(sfd.FileName, atcResult.atc_resistance[CH_, j].ToString(), Encoding.Default);
+                            File.AppendAllText(sfd.FileName, atcResult.atc_resistance[ch_index, j].ToString(), Encoding.Default);
                             File.AppendAllText(sfd.FileName, ",", Encoding.Default);
-                            File.AppendAllText(sfd.FileName, atcResult.temperature_measure[CH_, j].ToString(), Encoding.Default);
+                            File.AppendAllText(sfd.FileName, atcResult.temperature_measure[ch_index, j].ToString(), Encoding.Default);
                         }
 
-                        if (atcResult.flg_atc[CH_])
+                        if (atcResult.flg_atc[ch_index])
                         {
                             File.AppendAllText(sfd.FileName, ",,", Encoding.Default);
                             File.AppendAllText(sfd.FileName, (j + 1).ToString(), Encoding.Default);
                             File.AppendAllText(sfd.FileName, ",", Encoding.Default);
-                            File.AppendAllText(sfd.FileName, atcResult.end_time_s[CH_, j].ToString(), Encoding.Default);
+                            File.AppendAllText(sfd.FileName, atcResult.end_time_s[ch_index, j].ToString(), Encoding.Default);
                             File.AppendAllText(sfd.FileName, ",", Encoding.Default);
-                            File.AppendAllText(sfd.FileName, atcResult.mdata_temp[CH_, j].ToString(), Encoding.Default);
+                            File.AppendAllText(sfd.FileName, atcResult.mdata_temp[ch_index, j].ToString(), Encoding.Default);
                             File.AppendAllText(sfd.FileName, ",", Encoding.Default);
-                            File.AppendAllText(sfd.FileName, atcResult.temperature_temp[CH_, j].ToString(), Encoding.Default);
+                            File.AppendAllText(sfd.FileName, atcResult.temperature_temp[ch_index, j].ToString(), Encoding.Default);
                         }
 
                         File.AppendAllText(sfd.FileName, "\r\n", Encoding.Default);

@@ -115,15 +115,15 @@ namespace RM3546Application
             // previous value.
             if (this.TCR_Rbtn_Trigger_Timer.Checked == true)
             {
-                Properties.Settings.Default.TCR_Trigger = 0;
+                Properties.Settings.Default.TCR_Trigger = (int)TRIG.TIME;
             }
             else if (this.TCR_Rbtn_Trigger_Enter.Checked == true)
             {
-                Properties.Settings.Default.TCR_Trigger = 1;
+                Properties.Settings.Default.TCR_Trigger = (int)TRIG.ENTER;
             }
             else if (this.TCR_Rbtn_Trigger_External.Checked == true)
             {
-                Properties.Settings.Default.TCR_Trigger = 2;
+                Properties.Settings.Default.TCR_Trigger = (int)TRIG.EXT;
             }
             Properties.Settings.Default.TCR_Timer = this.TCR_Num_Timer.Value;
             Properties.Settings.Default.TCR_MeasNum = this.TCR_Num_MeasNum.Value;
@@ -131,15 +131,15 @@ namespace RM3546Application
             Properties.Settings.Default.TCR_Range = this.TCR_Num_JudgePara_Range.Value;
             if (this.ATC_Rbtn_Trigger_Timer.Checked == true)
             {
-                Properties.Settings.Default.ATC_Trigger = 0;
+                Properties.Settings.Default.ATC_Trigger = (int)TRIG.TIME;
             }
             else if (this.ATC_Rbtn_Trigger_Enter.Checked == true)
             {
-                Properties.Settings.Default.ATC_Trigger = 1;
+                Properties.Settings.Default.ATC_Trigger = (int)TRIG.ENTER;
             }
             else if (this.ATC_Rbtn_Trigger_External.Checked == true)
             {
-                Properties.Settings.Default.ATC_Trigger = 2;
+                Properties.Settings.Default.ATC_Trigger = (int)TRIG.EXT;
             }
             Properties.Settings.Default.ATC_Timer = this.ATC_Num_Timer.Value;
             Properties.Settings.Default.ATC_MeasNum = this.ATC_Num_MeasNum.Value;
@@ -150,15 +150,15 @@ namespace RM3546Application
         private void Measurement_Parameter_Load()
         {
             // A stored code other than 0, 1 or 2 leaves the radio buttons as they are.
-            if (Properties.Settings.Default.TCR_Trigger == 0)
+            if (Properties.Settings.Default.TCR_Trigger == (int)TRIG.TIME)
             {
                 this.TCR_Rbtn_Trigger_Timer.Checked = true;
             }
-            else if (Properties.Settings.Default.TCR_Trigger == 1)
+            else if (Properties.Settings.Default.TCR_Trigger == (int)TRIG.ENTER)
             {
                 this.TCR_Rbtn_Trigger_Enter.Checked = true;
             }
-            else if (Properties.Settings.Default.TCR_Trigger == 2)
+            else if (Properties.Settings.Default.TCR_Trigger == (int)TRIG.EXT)
             {
                 this.TCR_Rbtn_Trigger_External.Checked = true;
             }
@@ -168,15 +168,15 @@ namespace RM3546Application
             this.TCR_Num_MeasNum.Value = Properties.Settings.Default.TCR_MeasNum;
             this.TCR_Num_JudgePara_Dispersion.Value = Properties.Settings.Default.TCR_Dispersion;
             this.TCR_Num_JudgePara_Range.Value = Properties.Settings.Default.TCR_Range;
-            if (Properties.Settings.Default.ATC_Trigger == 0)
+            if (Properties.Settings.Default.ATC_Trigger == (int)TRIG.TIME)
             {
                 this.ATC_Rbtn_Trigger_Timer.Checked = true;
             }
-            else if (Properties.Settings.Default.ATC_Trigger == 1)
+            else if (Properties.Settings.Default.ATC_Trigger == (int)TRIG.ENTER)
             {
                 this.ATC_Rbtn_Trigger_Enter.Checked = true;
             }
-            else if (Properties.Settings.Default.ATC_Trigger == 2)
+            else if (Properties.Settings.Default.ATC_Trigger == (int)TRIG.EXT)
             {
                 this.ATC_Rbtn_Trigger_External.Checked = true;
             }
@@ -310,10 +310,10 @@ namespace RM3546Application
             this.Setting_Gbx_ATCSET.Location = new Point(this.Setting_Gbx_ATCSET.Location.X, this.Setting_Lab_CH.Location.Y + MIN_SETTING_GBX_DETAIL_SIZE_Y);
             // The MUX, ATC and MUX2 boxes share this Y, 100 px below the ATCSET box; only some are
             // visible at a time.
-            int x = this.Setting_Gbx_ATCSET.Location.Y + 100;
-            this.Setting_Gbx_MUX.Location = new Point(this.Setting_Gbx_MUX.Location.X, x);
-            this.Setting_Gbx_ATC.Location = new Point(this.Setting_Gbx_ATC.Location.X, x);
-            this.Setting_Gbx_MUX2.Location = new Point(this.Setting_Gbx_MUX2.Location.X, x);
+            int y = this.Setting_Gbx_ATCSET.Location.Y + 100;
+            this.Setting_Gbx_MUX.Location = new Point(this.Setting_Gbx_MUX.Location.X, y);
+            this.Setting_Gbx_ATC.Location = new Point(this.Setting_Gbx_ATC.Location.X, y);
+            this.Setting_Gbx_MUX2.Location = new Point(this.Setting_Gbx_MUX2.Location.X, y);
 
             w = this.Main_Tab_TCR.Width - 437;
             if (w > 1440)

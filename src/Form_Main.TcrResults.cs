@@ -66,7 +66,7 @@ namespace RM3546Application
             TCR_Dgv_Result.CurrentCellChanged -= TCR_Dgv_Result_CurrentCellChanged;
 
             int j = 0;
-            double max, minimm;
+            double max, minimum;
             bool resistive_pass = false, temperature_pass = false;
 
             for(int i = 1; i <= CHANNEL_MAX; i++)
@@ -107,9 +107,9 @@ namespace RM3546Application
                     // max first holds the mean corrected resistance over all passes. It is then
                     // reused below for the maximum temperature.
                     max = 0;
-                    for (int MEAS_NUM_TCRCnt = 0; MEAS_NUM_TCRCnt < MEAS_NUM_TCR; MEAS_NUM_TCRCnt++)
+                    for (int n = 0; n < MEAS_NUM_TCR; n++)
                     {
-                        max += calcResult.corrected_resistance[i - 1, MEAS_NUM_TCRCnt];
+                        max += calcResult.corrected_resistance[i - 1, n];
                     }
                     max /= MEAS_NUM_TCR;
                     // Spread ratio is 6 sigma divided by (mean corrected resistance times the
@@ -124,26 +124,26 @@ namespace RM3546Application
                     TCR_Dgv_Result.Rows[j].Cells[3].Value = (6 * calcResult.sigma[i - 1] / (max * calcResult.coefficient[i - 1])).ToString("F2");
 
                     max = calcResult.temperature_temp[i - 1, 0, 0];
-                    minimm = calcResult.temperature_temp[i - 1, 0, 0];
-                    for (int MEAS_NUM_TCRCnt = 1; MEAS_NUM_TCRCnt < MEAS_NUM_TCR; MEAS_NUM_TCRCnt++)
+                    minimum = calcResult.temperature_temp[i - 1, 0, 0];
+                    for (int n = 1; n < MEAS_NUM_TCR; n++)
                     {
-                        if (calcResult.temperature_temp[i - 1, MEAS_NUM_TCRCnt, 0] > max)
+                        if (calcResult.temperature_temp[i - 1, n, 0] > max)
                         {
-                            max = calcResult.temperature_temp[i - 1, MEAS_NUM_TCRCnt, 0];
+                            max = calcResult.temperature_temp[i - 1, n, 0];
                         }
-                        if (calcResult.temperature_temp[i - 1, MEAS_NUM_TCRCnt, 0] < minimm)
+                        if (calcResult.temperature_temp[i - 1, n, 0] < minimum)
                         {
-                            minimm = calcResult.temperature_temp[i - 1, MEAS_NUM_TCRCnt, 0];
+                            minimum = calcResult.temperature_temp[i - 1, n, 0];
                         }
                     }
                     // Temperature passes only when the measured span is strictly greater than the
                     // range limit. A span equal to the limit fails, and so does a single flat
                     // temperature. Only the first temperature plane (third index 0) is scanned.
-                    if (max - minimm > preParameter.range)
+                    if (max - minimum > preParameter.range)
                     {
                         temperature_pass = true;
                     }
-                    TCR_Dgv_Result.Rows[j].Cells[4].Value = (max - minimm).ToString("F2") + " ᵒ C";
+                    TCR_Dgv_Result.Rows[j].Cells[4].Value = (max - minimum).ToString("F2") + " ᵒ C";
 
                     // The non-short-circuit & is used, but both operands are plain bools, so the
                     // result equals &&. A channel passes only if both the spread and the
@@ -193,7 +193,7 @@ namespace RM3546Application
             }
 
             int j = 0;
-            double max, minimm;
+            double max, minimum;
             bool resistive_pass = false, temperature_pass = false;
 
             for (int i = 1; i <= CHANNEL_MAX; i++)
@@ -227,9 +227,9 @@ namespace RM3546Application
                     DGV_Column_Cell_Merge(TCR_Dgv_Result, e, StringAlignment.Center, data, j, 2);
 
                     max = 0;
-                    for (int MEAS_NUM_TCRCnt = 0; MEAS_NUM_TCRCnt < MEAS_NUM_TCR; MEAS_NUM_TCRCnt++)
+                    for (int n = 0; n < MEAS_NUM_TCR; n++)
                     {
-                        max += calcThermistorResult.corrected_resistance_temp[i - 1, MEAS_NUM_TCRCnt];
+                        max += calcThermistorResult.corrected_resistance_temp[i - 1, n];
                     }
                     max /= MEAS_NUM_TCR;
                     if (6 * calcThermistorResult.sigma_temp[i - 1] / (max * calcThermistorResult.coefficient_temp[i - 1]) < preParameter.dispersion)
@@ -246,25 +246,25 @@ namespace RM3546Application
                     DGV_Column_Cell_Merge(TCR_Dgv_Result, e, StringAlignment.Center, data, j, 3);
 
                     max = calcThermistorResult.temperature_thermistor[i - 1, 0, 0];
-                    minimm = calcThermistorResult.temperature_thermistor[i - 1, 0, 0];
+                    minimum = calcThermistorResult.temperature_thermistor[i - 1, 0, 0];
 
-                    for (int MEAS_NUM_TCRCnt = 1; MEAS_NUM_TCRCnt < MEAS_NUM_TCR; MEAS_NUM_TCRCnt++)
+                    for (int n = 1; n < MEAS_NUM_TCR; n++)
                     {
-                        if (calcThermistorResult.temperature_thermistor[i - 1, MEAS_NUM_TCRCnt, 0] > max)
+                        if (calcThermistorResult.temperature_thermistor[i - 1, n, 0] > max)
                         {
-                            max = calcThermistorResult.temperature_thermistor[i - 1, MEAS_NUM_TCRCnt, 0];
+                            max = calcThermistorResult.temperature_thermistor[i - 1, n, 0];
                         }
-                        if (calcThermistorResult.temperature_thermistor[i - 1, MEAS_NUM_TCRCnt, 0] < minimm)
+                        if (calcThermistorResult.temperature_thermistor[i - 1, n, 0] < minimum)
                         {
-                            minimm = calcThermistorResult.temperature_thermistor[i - 1, MEAS_NUM_TCRCnt, 0];
+                            minimum = calcThermistorResult.temperature_thermistor[i - 1, n, 0];
                         }
                     }
-                    if (max - minimm > preParameter.range)
+                    if (max - minimum > preParameter.range)
                     {
                         temperature_pass = true;
                     }
 
-                    data = (max - minimm).ToString("F2") + " ᵒ C";
+                    data = (max - minimum).ToString("F2") + " ᵒ C";
                     // 指定した条件に基づいてセルを結合
                     DGV_Column_Cell_Merge(TCR_Dgv_Result, e, StringAlignment.Center, data, j, 4);
 
@@ -300,7 +300,7 @@ namespace RM3546Application
             TCR_Dgv_Result.CurrentCellChanged -= TCR_Dgv_Result_CurrentCellChanged;
 
             int j = 0;
-            double max, minimm;
+            double max, minimum;
             bool resistive_pass = false, temperature_pass = false;
 
             for (int i = 1; i <= CHANNEL_MAX; i++)
@@ -332,9 +332,9 @@ namespace RM3546Application
                     TCR_Dgv_Result.Rows[j].Cells[2].Value = data;
 
                     max = 0;
-                    for (int MEAS_NUM_TCRCnt = 0; MEAS_NUM_TCRCnt < MEAS_NUM_TCR; MEAS_NUM_TCRCnt++)
+                    for (int n = 0; n < MEAS_NUM_TCR; n++)
                     {
-                        max += calcThermistorResult.corrected_resistance_welding[i - 1, MEAS_NUM_TCRCnt];
+                        max += calcThermistorResult.corrected_resistance_welding[i - 1, n];
                     }
                     max /= MEAS_NUM_TCR;
                     if (6 * calcThermistorResult.sigma_welding[i - 1] / (max * calcThermistorResult.coefficient_welding[i - 1]) < preParameter.dispersion)
@@ -344,23 +344,23 @@ namespace RM3546Application
                     TCR_Dgv_Result.Rows[j].Cells[3].Value = (6 * calcThermistorResult.sigma_welding[i - 1] / (max * calcThermistorResult.coefficient_welding[i - 1])).ToString("F2");
 
                     max = calcThermistorResult.temperature_thermistor[i - 1, 0, 2];
-                    minimm = calcThermistorResult.temperature_thermistor[i - 1, 0, 2];
-                    for (int MEAS_NUM_TCRCnt = 1; MEAS_NUM_TCRCnt < MEAS_NUM_TCR; MEAS_NUM_TCRCnt++)
+                    minimum = calcThermistorResult.temperature_thermistor[i - 1, 0, 2];
+                    for (int n = 1; n < MEAS_NUM_TCR; n++)
                     {
-                        if (calcThermistorResult.temperature_thermistor[i - 1, MEAS_NUM_TCRCnt, 2] > max)
+                        if (calcThermistorResult.temperature_thermistor[i - 1, n, 2] > max)
                         {
-                            max = calcThermistorResult.temperature_thermistor[i - 1, MEAS_NUM_TCRCnt, 2];
+                            max = calcThermistorResult.temperature_thermistor[i - 1, n, 2];
                         }
-                        if (calcThermistorResult.temperature_thermistor[i - 1, MEAS_NUM_TCRCnt, 2] < minimm)
+                        if (calcThermistorResult.temperature_thermistor[i - 1, n, 2] < minimum)
                         {
-                            minimm = calcThermistorResult.temperature_thermistor[i - 1, MEAS_NUM_TCRCnt, 2];
+                            minimum = calcThermistorResult.temperature_thermistor[i - 1, n, 2];
                         }
                     }
-                    if (max - minimm > preParameter.range)
+                    if (max - minimum > preParameter.range)
                     {
                         temperature_pass = true;
                     }
-                    TCR_Dgv_Result.Rows[j].Cells[4].Value = (max - minimm).ToString("F2") + " ᵒ C";
+                    TCR_Dgv_Result.Rows[j].Cells[4].Value = (max - minimum).ToString("F2") + " ᵒ C";
 
                     if (resistive_pass & temperature_pass)
                     {
@@ -748,9 +748,9 @@ namespace RM3546Application
         private bool Trigger_TCR()
         {
             Measuring_flg = true;
-            for (int ch_num = 1; ch_num <= CHANNEL_MAX; ch_num++)
+            for (int channel = 1; channel <= CHANNEL_MAX; channel++)
             {
-                if (CH_TCR_Meas[ch_num - 1])
+                if (CH_TCR_Meas[channel - 1])
                 {
                     if (IsAbort())
                     {
@@ -760,12 +760,12 @@ namespace RM3546Application
 
                     if (thermistorParameter.flg_state)
                     {
-                        if (!Exec_Measure_Thermistor_TCR(ch_num))
+                        if (!Exec_Measure_Thermistor_TCR(channel))
                         {
                             Measuring_flg = false;
                             return false;
                         }
-                        else if (!Exec_Calc_Thermistor_TCR(ch_num))
+                        else if (!Exec_Calc_Thermistor_TCR(channel))
                         {
                             Measuring_flg = false;
                             return false;
@@ -774,12 +774,12 @@ namespace RM3546Application
                     }
                     else
                     {
-                        if (!Exec_Measure_TCR(ch_num))
+                        if (!Exec_Measure_TCR(channel))
                         {
                             Measuring_flg = false;
                             return false;
                         }
-                        else if (!Exec_Calc_TCR(ch_num))
+                        else if (!Exec_Calc_TCR(channel))
                         {
                             Measuring_flg = false;
                             return false;
@@ -805,21 +805,21 @@ namespace RM3546Application
                 // ch select
                 comm.SendMsg(":CH " + channel);
 
-                // weld before
-                if (!Get_Measurement_Value_TCR(channel, 0, 0))
+                // temporary part
+                if (!Get_Measurement_Value_TCR(channel, (int)GlobalData.MeasurePart.TEMPORARY, 0))
                 {
                     Abort_flg = true;
                     return false;
                 }
 
-                // weld after
-                if (!Get_Measurement_Value_TCR(channel, 1, 0))
+                // welded part
+                if (!Get_Measurement_Value_TCR(channel, (int)GlobalData.MeasurePart.WELDING, 0))
                 {
                     Abort_flg = true;
                     return false;
                 }
 
-                if (!Get_Measurement_Value_TCR(channel, 0, 1))
+                if (!Get_Measurement_Value_TCR(channel, (int)GlobalData.MeasurePart.TEMPORARY, 1))
                 {
                     Abort_flg = true;
                     return false;

@@ -52,24 +52,24 @@ namespace RM3546Application
                 // since all writes append in call order.
                 Write_CSV_Header(saveFileDialog.FileName, (int)MODE.TCR);
 
-                for (int grid = 0; grid < TCR_Dgv_Result.Rows.Count; grid++)
+                for (int row = 0; row < TCR_Dgv_Result.Rows.Count; row++)
                 {
                     // The channel number is read from column 0 of the result grid, not taken from
                     // the row index, so rows may be in any order or skip channels. A null or
                     // non-numeric cell throws and aborts the whole export through the catch below.
-                    int ch = int.Parse(TCR_Dgv_Result.Rows[grid].Cells[0].Value.ToString());
+                    int ch = int.Parse(TCR_Dgv_Result.Rows[row].Cells[0].Value.ToString());
                     // Channels are 1-based on screen and 0-based in the result arrays, so CH 1
                     // reads index 0.
                     int ch_index = ch - 1;
 
-                    string TCR_No;
+                    string TCR_Value;
                     string TCR_Judge;
                     // With fewer than two measurements no coefficient or judgement is written,
                     // only "-"; the same test guards every corrected value below, so both branches
                     // must keep the same threshold.
                     if (MEAS_NUM_TCR < 2)
                     {
-                        TCR_No = "-";
+                        TCR_Value = "-";
                         TCR_Judge = "-";
                     }
                     else
@@ -78,21 +78,21 @@ namespace RM3546Application
                         {
                             // Coefficients are stored as a fraction per degree and written as ppm
                             // with no decimals, e.g. 0.0000393 * 1000000 prints "39".
-                            TCR_No = (calcThermistorResult.coefficient_welding[ch_index] * 1000000).ToString("F0");
+                            TCR_Value = (calcThermistorResult.coefficient_welding[ch_index] * 1000000).ToString("F0");
                         }
                         else
                         {
-                            TCR_No = (calcResult.coefficient[ch_index] * 1000000).ToString("F0");
+                            TCR_Value = (calcResult.coefficient[ch_index] * 1000000).ToString("F0");
                         }
 
                         // The judgement text is copied from column 5 of the result grid, so the
                         // file shows whatever that cell displays.
-                        TCR_Judge = TCR_Dgv_Result.Rows[grid].Cells[5].Value.ToString();
+                        TCR_Judge = TCR_Dgv_Result.Rows[row].Cells[5].Value.ToString();
                     }
 
                     File.AppendAllText(saveFileDialog.FileName, "CH," + ch.ToString("D2"), Encoding.Default);
                     File.AppendAllText(saveFileDialog.FileName, "\r\n", Encoding.Default);
-                    File.AppendAllText(saveFileDialog.FileName, "TCRt0," + TCR_No, Encoding.Default);
+                    File.AppendAllText(saveFileDialog.FileName, "TCRt0," + TCR_Value, Encoding.Default);
                     
                     // The thermistor columns sit to the right of the welded ones on the same rows.
                     // Each thermistor block adds its own separator run, so turning the thermistor
@@ -159,11 +159,11 @@ namespace RM3546Application
 
                     File.AppendAllText(saveFileDialog.FileName, "\r\n", Encoding.Default);
 
-                    File.AppendAllText(saveFileDialog.FileName, "TERM," + TCR_Dgv_Measure.Rows[grid].Cells[1].Value.ToString(), Encoding.Default);
+                    File.AppendAllText(saveFileDialog.FileName, "TERM," + TCR_Dgv_Measure.Rows[row].Cells[1].Value.ToString(), Encoding.Default);
                     // Three commas, not five: a TERM value ("UNIT1, 01, 02") fills three cells, so
                     // the next TERM key lands in the same column as the keys of the rows below.
                     File.AppendAllText(saveFileDialog.FileName, ",,,", Encoding.Default);
-                    File.AppendAllText(saveFileDialog.FileName, "TERM," + TCR_Dgv_Measure.Rows[grid].Cells[7].Value.ToString(), Encoding.Default);
+                    File.AppendAllText(saveFileDialog.FileName, "TERM," + TCR_Dgv_Measure.Rows[row].Cells[7].Value.ToString(), Encoding.Default);
 
                     if (thermistorParameter.flg_state)
                     {
@@ -179,9 +179,9 @@ namespace RM3546Application
                     // The unit suffix shown in the grid is stripped so the file holds a bare
                     // number. The match is exact, spaces included, so any change to how the grid
                     // formats temperatures leaves the unit in the file.
-                    File.AppendAllText(saveFileDialog.FileName, "T0," + TCR_Dgv_Measure.Rows[grid].Cells[2].Value.ToString().Replace(" ᵒ C", ""), Encoding.Default);
+                    File.AppendAllText(saveFileDialog.FileName, "T0," + TCR_Dgv_Measure.Rows[row].Cells[2].Value.ToString().Replace(" ᵒ C", ""), Encoding.Default);
                     File.AppendAllText(saveFileDialog.FileName, ",,,,,", Encoding.Default);
-                    File.AppendAllText(saveFileDialog.FileName, "T1," + TCR_Dgv_Measure.Rows[grid].Cells[8].Value.ToString().Replace(" ᵒ C", ""), Encoding.Default);
+                    File.AppendAllText(saveFileDialog.FileName, "T1," + TCR_Dgv_Measure.Rows[row].Cells[8].Value.ToString().Replace(" ᵒ C", ""), Encoding.Default);
 
                     if (thermistorParameter.flg_state)
                     {
@@ -203,9 +203,9 @@ namespace RM3546Application
                     File.AppendAllText(saveFileDialog.FileName, "\r\n", Encoding.Default);
 
                     // Same exact-text strip as for temperature, here for the ppm unit.
-                    File.AppendAllText(saveFileDialog.FileName, "TCRt0," + TCR_Dgv_Measure.Rows[grid].Cells[3].Value.ToString().Replace(" ppm/ᵒ C", ""), Encoding.Default);
+                    File.AppendAllText(saveFileDialog.FileName, "TCRt0," + TCR_Dgv_Measure.Rows[row].Cells[3].Value.ToString().Replace(" ppm/ᵒ C", ""), Encoding.Default);
                     File.AppendAllText(saveFileDialog.FileName, ",,,,,", Encoding.Default);
-                    File.AppendAllText(saveFileDialog.FileName, "R1," + TCR_Dgv_Measure.Rows[grid].Cells[9].Value.ToString(), Encoding.Default);
+                    File.AppendAllText(saveFileDialog.FileName, "R1," + TCR_Dgv_Measure.Rows[row].Cells[9].Value.ToString(), Encoding.Default);
 
                     if (thermistorParameter.flg_state)
                     {
@@ -215,9 +215,9 @@ namespace RM3546Application
                     
                     File.AppendAllText(saveFileDialog.FileName, "\r\n", Encoding.Default);
 
-                    File.AppendAllText(saveFileDialog.FileName, "RANGE," + TCR_Dgv_Measure.Rows[grid].Cells[4].Value.ToString(), Encoding.Default);
+                    File.AppendAllText(saveFileDialog.FileName, "RANGE," + TCR_Dgv_Measure.Rows[row].Cells[4].Value.ToString(), Encoding.Default);
                     File.AppendAllText(saveFileDialog.FileName, ",,,,,", Encoding.Default);
-                    File.AppendAllText(saveFileDialog.FileName, "TCRt1," + TCR_Dgv_Measure.Rows[grid].Cells[10].Value.ToString().Replace(" ppm/ᵒ C", ""), Encoding.Default);
+                    File.AppendAllText(saveFileDialog.FileName, "TCRt1," + TCR_Dgv_Measure.Rows[row].Cells[10].Value.ToString().Replace(" ppm/ᵒ C", ""), Encoding.Default);
 
                     if (thermistorParameter.flg_state)
                     {
@@ -229,9 +229,9 @@ namespace RM3546Application
                     
                     File.AppendAllText(saveFileDialog.FileName, "\r\n", Encoding.Default);
 
-                    File.AppendAllText(saveFileDialog.FileName, "SPEED," + TCR_Dgv_Measure.Rows[grid].Cells[5].Value.ToString(), Encoding.Default);
+                    File.AppendAllText(saveFileDialog.FileName, "SPEED," + TCR_Dgv_Measure.Rows[row].Cells[5].Value.ToString(), Encoding.Default);
                     File.AppendAllText(saveFileDialog.FileName, ",,,,,", Encoding.Default);
-                    File.AppendAllText(saveFileDialog.FileName, "RANGE," + TCR_Dgv_Measure.Rows[grid].Cells[11].Value.ToString(), Encoding.Default);
+                    File.AppendAllText(saveFileDialog.FileName, "RANGE," + TCR_Dgv_Measure.Rows[row].Cells[11].Value.ToString(), Encoding.Default);
                     
 
                     if (thermistorParameter.flg_state)
@@ -241,9 +241,9 @@ namespace RM3546Application
                     }
 
                     File.AppendAllText(saveFileDialog.FileName, "\r\n", Encoding.Default);
-                    File.AppendAllText(saveFileDialog.FileName, "AVERAGE," + TCR_Dgv_Measure.Rows[grid].Cells[6].Value.ToString(), Encoding.Default);
+                    File.AppendAllText(saveFileDialog.FileName, "AVERAGE," + TCR_Dgv_Measure.Rows[row].Cells[6].Value.ToString(), Encoding.Default);
                     File.AppendAllText(saveFileDialog.FileName, ",,,,,", Encoding.Default);
-                    File.AppendAllText(saveFileDialog.FileName, "SPEED," + TCR_Dgv_Measure.Rows[grid].Cells[12].Value.ToString(), Encoding.Default);
+                    File.AppendAllText(saveFileDialog.FileName, "SPEED," + TCR_Dgv_Measure.Rows[row].Cells[12].Value.ToString(), Encoding.Default);
 
 
                     if (thermistorParameter.flg_state)
@@ -267,7 +267,7 @@ namespace RM3546Application
                     // welded columns are left empty here to keep AVERAGE under the temperature
                     // column.
                     File.AppendAllText(saveFileDialog.FileName, ",,,,,,", Encoding.Default);
-                    File.AppendAllText(saveFileDialog.FileName, "AVERAGE," + TCR_Dgv_Measure.Rows[grid].Cells[13].Value.ToString(), Encoding.Default);
+                    File.AppendAllText(saveFileDialog.FileName, "AVERAGE," + TCR_Dgv_Measure.Rows[row].Cells[13].Value.ToString(), Encoding.Default);
 
                     File.AppendAllText(saveFileDialog.FileName, "\r\n", Encoding.Default);
                     File.AppendAllText(saveFileDialog.FileName, "\r\n", Encoding.Default);

@@ -112,7 +112,7 @@ namespace RM3546Application
         {
             int ch = channel - 1;
             int part = restore ? (int)GlobalData.MeasurePart.WELDING : measPart;
-            int own = (part == MEAS_PART_THERMISTOR) ? (int)GlobalData.MeasurePart.WELDING : part;
+            int delayPart = (part == MEAS_PART_THERMISTOR) ? (int)GlobalData.MeasurePart.WELDING : part;
             string term, range, speed;
             bool average;
             int average_num;
@@ -148,16 +148,16 @@ namespace RM3546Application
             comm.SendMsg(":SAMP:RATE " + speed);
             comm.SendMsg(":CALC:AVER:STAT " + (average ? STR_ON : STR_OFF));
             comm.SendMsg(":CALC:AVER:COUN " + average_num.ToString());
-            if (channelParameter.flg_delay_auto[ch, own])
+            if (channelParameter.flg_delay_auto[ch, delayPart])
             {
                 comm.SendMsg(":TRIG:DEL:AUTO " + STR_ON);
             }
             else
             {
                 comm.SendMsg(":TRIG:DEL:AUTO " + STR_OFF);
-                comm.SendMsg(":TRIG:DEL " + (channelParameter.delay_time[ch, own, 0] * 1E-3).ToString());
+                comm.SendMsg(":TRIG:DEL " + (channelParameter.delay_time[ch, delayPart, 0] * 1E-3).ToString());
             }
-            comm.SendMsg(":RES:AOVC " + (channelParameter.flg_aovc[ch, own] ? STR_ON : STR_OFF));
+            comm.SendMsg(":RES:AOVC " + (channelParameter.flg_aovc[ch, delayPart] ? STR_ON : STR_OFF));
 
             // *OPC? makes the instrument finish the settings above before the reading.
             comm.SendQueryMsg("*OPC?");
