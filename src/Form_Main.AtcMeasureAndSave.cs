@@ -366,8 +366,8 @@ namespace RM3546Application
             }
             else
             {
-                // The external trigger appends *TRG so the query also fires the trigger; otherwise only
-                // :READ? is sent.
+                // The external trigger appends *TRG so the query also fires the trigger; otherwise
+                // only :READ? is sent.
                 if (Get_Trigger_Type((int)MODE.ATC) == (int)TRIG.EXT)
                 {
                     comm.SendQueryMsg(":READ?;*TRG", (long)(5000 + atcResult.delay_time[ch]) * atcResult.average_num[ch], false);

@@ -361,7 +361,7 @@ namespace RM3546Application
                 return;
             }
 
-            // Page 2 is this tab. True selects the measurement chart and false selects the
+            // MODE.ATC is this tab. True selects the measurement chart and false selects the
             // temperature chart. Resistance values are multiplied by the returned factor so they
             // match the Y title.
             magnification = this.Get_Chart_Y_Magnification((int)MODE.ATC, true);

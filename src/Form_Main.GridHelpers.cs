@@ -39,7 +39,7 @@ namespace RM3546Application
                         // NullReferenceException.
                         for (int row = 1; row <= CHANNEL_MAX; row++)
                         {
-                            if (Setting_Dgv.Rows[row - 1].Cells[(int)SETTING_ATC_COLUMN.ENABLE].Value.ToString() == STR_ON)
+                            if (Setting_Dgv.Rows[row - 1].Cells[8].Value.ToString() == STR_ON)
                             {
                                 Setting_Dgv.Rows[row - 1].Cells[8].Style.Font = new Font("MS UI Gothic", 14, FontStyle.Bold);
                             }
@@ -451,7 +451,7 @@ namespace RM3546Application
                     File.AppendAllText(fileName, "\r\n", Encoding.Default);
                     break;
                 case (int)MODE.ATC:
-                    // Mode 2 labels the file by the connected model, so the same tab can produce
+                    // The A-TC mode labels the file by the connected model, so the same tab can produce
                     // either of two mode names.
                     if (EQUIPMENT_MODEL == MODEL.RM3546)
                         File.AppendAllText(fileName, "Mode" + "," + "A-TC MEASUREMENT", Encoding.Default);
@@ -496,8 +496,8 @@ namespace RM3546Application
                     switch (mode)
                     {
                         case (int)MODE.TCR:
-                            // For mode 1, true saves the welded chart and false the temperature chart;
-                            // for mode 2, true saves the measurement chart.
+                            // For TCR, true saves the welded chart and false the temperature chart;
+                            // for A-TC, true saves the measurement chart.
                             if (welded)
                             {
                                 TCR_Chart_Welded.SaveImage(save_dialog.FileName, ChartImageFormat.Png);
@@ -569,8 +569,8 @@ namespace RM3546Application
             if (comm != null)
                 comm.SendMsg(":CH 1");
 
-            // Styles are applied only after all rows exist, because case 0 reads cell 8 of every
-            // row.
+            // Styles are applied only after all rows exist, because the Setting case reads cell 8 of
+            // every row.
             DGV_Restore_Style((int)MODE.SETTING);
         }
 

@@ -408,8 +408,8 @@ namespace RM3546Application
                     Setting_Lab_MUX2_DELAY_VALUE_ms.Enabled = true;
                 }
                 comm.SendQueryMsg(":TRIG:DEL?");
-                // The instrument delay is in seconds and the boxes show ms. A change that writes the
-                // value back divides by 1000.
+                // The instrument delay is in seconds and the boxes show ms. A change that writes
+                // the value back divides by 1000.
                 Setting_Num_DELAY_VALUE.Value = Decimal.Parse(comm.RcvMsg) * 1000;
                 Setting_Num_MUX2_DELAY_VALUE.Value = Decimal.Parse(comm.RcvMsg) * 1000;
 

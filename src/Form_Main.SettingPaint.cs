@@ -212,9 +212,8 @@ namespace RM3546Application
 
         /// <summary>
         /// Shared by both detail panels: shows a hand cursor while the pointer is over the title
-        /// area, x 10 to 65 and y 3 to 15, and the default cursor anywhere
-        /// else. The bounds must match the click handlers or the hand cursor and the clickable area
-        /// drift apart.
+        /// area, x 10 to 65 and y 3 to 15, and the default cursor anywhere else. The bounds must
+        /// match the click handlers or the hand cursor and the clickable area drift apart.
         /// </summary>
         private void Setting_Gbx_Detail_MouseMove(object sender, EventArgs e)
         {

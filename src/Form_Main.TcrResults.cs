@@ -19,8 +19,8 @@ namespace RM3546Application
             for (int i = 1; i <= CHANNEL_MAX; i++)
             {
                 // A channel is listed only when its enable checkbox (column 1) is ticked and
-                // its A-TC set column holds STR_ON. That cell is read with ToString(), so a null value
-                // there throws.
+                // its A-TC set column holds STR_ON. That cell is read with ToString(), so a null
+                // value there throws.
                 if (Convert.ToBoolean(Setting_Dgv.Rows[i - 1].Cells[1].Value) && Setting_Dgv.Rows[i - 1].Cells[(int)SETTING_ATC_COLUMN.ENABLE].Value.ToString() == STR_ON)
                 {
                     int j = TCR_Dgv_Measure.Rows.Add();

@@ -155,7 +155,7 @@ namespace RM3546Application
             else
             {
                 comm.SendMsg(":TRIG:DEL:AUTO " + STR_OFF);
-                comm.SendMsg(":TRIG:DEL " + (channelParameter.delay_time[ch, delayPart, 0] * 1E-3).ToString());
+                comm.SendMsg(":TRIG:DEL " + (channelParameter.delay_time[ch, delayPart, 0] * 1E-3).ToString(System.Globalization.CultureInfo.InvariantCulture));
             }
             comm.SendMsg(":RES:AOVC " + (channelParameter.flg_aovc[ch, delayPart] ? STR_ON : STR_OFF));
 
