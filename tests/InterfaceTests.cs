@@ -30,6 +30,20 @@ namespace RM3546Application.Tests
             Properties.Settings.Default.Reset();
         }
 
+        // From no saved settings, an Exit that never read the thermistor's settings leaves them at their defaults for the next start.
+        [Fact]
+        public void Exit_saves_the_settings_it_never_read_as_their_defaults()
+        {
+            System.IO.File.Delete(System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.PerUserRoamingAndLocal).FilePath);
+            Properties.Settings.Default.Reload();
+            var form = new Form_Interface();
+            form.Show();
+            Ui.Click(form, "IF_Btn_Exit_Click");
+
+            Properties.Settings.Default.Reload();
+            Assert.Equal("10E+3", Properties.Settings.Default.Thermistor_R25);
+        }
+
         [Fact]
         public void Port_box_steps_over_80()
         {

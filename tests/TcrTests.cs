@@ -12,17 +12,6 @@ namespace RM3546Application.Tests
 {
     public class TcrTests
     {
-        // Under the test runner Mono saves the settings nobody has read yet (the thermistor's) as
-        // empty values, which Init_TCR cannot parse: every setting starts at its default here.
-        public TcrTests()
-        {
-            var settings = Properties.Settings.Default;
-            foreach (System.Configuration.SettingsProperty p in settings.Properties)
-            {
-                settings[p.Name] = System.ComponentModel.TypeDescriptor.GetConverter(p.PropertyType).ConvertFromInvariantString((string)p.DefaultValue);
-            }
-        }
-
         private const string Ready = "Start the measurement?";
         private const string Complete = "The measurement is complete.";
         private const string Abort = "The measurement was aborted.";
